@@ -1,0 +1,13 @@
+/*
+ * Declares a class whose only member is a parameterless constructor with an empty body.
+ */
+using System.Data.SQLite;
+
+
+namespace karenda {
+    class GenerateSendHtml {
+        public GenerateSendHtml() {
+
+        } // public GenerateSendHtml() {
+    } // class GenerateSendHtml {
+} // namespace karenda {
