@@ -2,7 +2,7 @@ using System;
 
 namespace karenda
 {
-    class GenerateSendHtml
+    partial class GenerateSendHtml
     {
         public static string Import(string arg)
         {
@@ -487,22 +487,6 @@ namespace karenda
                 }
             }
             return "OK";
-        }
-
-        private static bool IsInsideFolder(string folder, string path)
-        {
-            try
-            {
-                string baseFull = string.IsNullOrEmpty(folder)
-                    ? System.IO.Path.GetFullPath(".") + System.IO.Path.DirectorySeparatorChar
-                    : System.IO.Path.GetFullPath(folder);
-                string fileFull = System.IO.Path.GetFullPath(path);
-                return fileFull.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
-            }
-            catch (Exception)
-            {
-                return false;
-            }
         }
     }
 }

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace karenda
 {
-    class GenerateSendHtml
+    partial class GenerateSendHtml
     {
         public static String Export(String arg)
         {

@@ -5,7 +5,7 @@ using System.Data.SQLite;
 
 
 namespace karenda {
-    class GenerateSendHtml {
+    partial class GenerateSendHtml {
         public GenerateSendHtml() {
 
         } // public GenerateSendHtml() {

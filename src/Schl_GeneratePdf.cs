@@ -1,0 +1,10 @@
+namespace karenda
+{
+    // スケジュール帳リフィルのPDF作成
+    static class Schl_GeneratePdf
+    {
+        public static void PdfGen()
+        {
+        }
+    }
+}
