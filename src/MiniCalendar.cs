@@ -470,14 +470,14 @@ namespace karenda
         //-----------------
         // mmをポイントに変換する用
         //-----------------
-        static double MmToPoint(double mm)
+        internal static double MmToPoint(double mm)
         {
             return (mm / 0.35277777777777775);
         }
         //-------------------------------------
         // 16進数を文字型
         //-------------------------------------
-        private static XColor StrToColor(String col_str, int alpha)
+        internal static XColor StrToColor(String col_str, int alpha)
         {
 
             col_str = col_str.Replace("#", "");
