@@ -22,7 +22,7 @@ namespace karenda
                 pathFn = pathFn.Remove(0, 6);
                 pathFn = wkpath + ":" + pathFn;
             }
-            else
+            else if (!pathFn.StartsWith("/"))
                 pathFn = "./" + pathFn;
 
             if(File.Exists(pathFn + "." + ext))
@@ -145,7 +145,7 @@ namespace karenda
             {
                 if (d.IsReady == true)
                 {
-                    if (d.Name.ToLower().Substring(0, 2) == cur.ToLower().Substring(0, 2))
+                    if (d.Name.ToLower() == Path.GetPathRoot(cur).ToLower())
                     {
                         opt += "<option value=\"" + d.Name + "\" selected>" + d.Name + "</option>";
                     }
