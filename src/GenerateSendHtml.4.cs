@@ -23,7 +23,8 @@ namespace karenda
                 pathFn = wkpath + ":" + pathFn;
             }
             else if (!pathFn.StartsWith("/"))
-                pathFn = "./" + pathFn;
+                // 設定から戻した絶対パス（/…）の画像は、./ にないときルートから探す
+                pathFn = (!File.Exists("./" + pathFn + "." + ext) && File.Exists("/" + pathFn + "." + ext) ? "/" : "./") + pathFn;
 
             if(File.Exists(pathFn + "." + ext))
             { 

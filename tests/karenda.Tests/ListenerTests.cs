@@ -87,6 +87,8 @@ namespace karenda.Tests
             Assert.Contains("pict_dsp('./" + pics + "/p.png', 'p.png', 16, 1, true)", list);
             // the browser resolves './/tmp/…/p.png' against /index.html to '//tmp/…/p.png'
             Assert.Equal(png, Get("/" + pics + "/p.png").Item2);
+            // after a reload the page shows the path KarendaGen kept: '/tmp/…/p.png'
+            Assert.Equal(png, Get(pics + "/p.png").Item2);
         }
 
         [Fact]
