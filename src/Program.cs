@@ -282,6 +282,7 @@ namespace karenda
 				AsynchronousSocketListener.form1 = form1;
 				System.Threading.Thread thread1 = new System.Threading.Thread(AsynchronousSocketListener.StartListening);
 				thread1.Start();
+				new System.Threading.Thread(delPdf){ IsBackground = true }.Start();
 
 				Application.Run(form1);
 				thread1.Abort();
