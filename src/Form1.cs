@@ -46,9 +46,13 @@ namespace karenda
         //------------------------------------------
         private void button1_Click(object sender, EventArgs e)
         {
+            string url = "http://127.0.0.1:64000/index.html";
             try {
-                Process.Start(new ProcessStartInfo("http://127.0.0.1:64000/index.html") { UseShellExecute = true });
-            } catch (Exception) { }
+                Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
+            } catch (Exception) {
+                // Mono（Linux）ではURLを開けないため xdg-open に渡す
+                try { Process.Start("xdg-open", url); } catch (Exception) { }
+            }
             try {
                 if (kbProc == null || kbProc.HasExited) {
                     kbProc = Process.Start(new ProcessStartInfo("sh", "\"" + AppDomain.CurrentDomain.BaseDirectory + "karenda-browser.sh\"") { UseShellExecute = false });

@@ -26,6 +26,15 @@ namespace karenda
         }
 
         //------------------------------------------
+        // すぐに描画する（メッセージループ前でもラベルまで描画されるように）
+        //------------------------------------------
+        public override void Refresh()
+        {
+            base.Refresh();
+            Application.DoEvents();
+        }
+
+        //------------------------------------------
         // 現在の処理を表示する（error = true のときは赤字）
         //------------------------------------------
         public void label3_write(string text, bool error)
