@@ -22,8 +22,9 @@ namespace karenda
                 pathFn = pathFn.Remove(0, 6);
                 pathFn = wkpath + ":" + pathFn;
             }
-            else
-                pathFn = "./" + pathFn;
+            else if (!pathFn.StartsWith("/"))
+                // 設定から戻した絶対パス（/…）の画像は、./ にないときルートから探す
+                pathFn = (!File.Exists("./" + pathFn + "." + ext) && File.Exists("/" + pathFn + "." + ext) ? "/" : "./") + pathFn;
 
             if(File.Exists(pathFn + "." + ext))
             { 
@@ -145,7 +146,7 @@ namespace karenda
             {
                 if (d.IsReady == true)
                 {
-                    if (d.Name.ToLower().Substring(0, 2) == cur.ToLower().Substring(0, 2))
+                    if (d.Name.ToLower() == Path.GetPathRoot(cur).ToLower())
                     {
                         opt += "<option value=\"" + d.Name + "\" selected>" + d.Name + "</option>";
                     }
