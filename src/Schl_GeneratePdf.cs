@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.IO;
-using System.Text;
 using System.Threading;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -26,12 +23,6 @@ namespace karenda
             public double x, y, w, h;
         }
 
-        static readonly string[] ROKUYO = { "大安", "赤口", "先勝", "友引", "先負", "仏滅" };
-        static readonly string[] WEEK_KANA = { "にち", "げつ", "か", "すい", "もく", "きん", "ど" };
-        static readonly string[] WEEK_KANJI = { "日", "月", "火", "水", "木", "金", "土" };
-        static readonly string[] WAMEI = { "睦月", "如月", "弥生", "卯月", "皐月", "水無月", "文月", "葉月", "長月", "神無月", "霜月", "師走" };
-        static readonly string[] WAMEI_KANA = { "むつき", "きさらぎ", "やよい", "うづき", "さつき", "みなづき", "ふみづき", "はづき", "ながつき", "かんなづき", "しもつき", "しわす" };
-
         //-----------------------------------------------------------------------------
         // スケジュール帳リフィルのPDFを作成して ./pdf/ に保存する
         // 1ページ目は見開きで印刷されるよう空白、以後 偶数ページが左ページ、奇数ページが右ページ
@@ -50,14 +41,14 @@ namespace karenda
                     using (XGraphics g = XGraphics.FromPdfPage(page))
                     {
                         if (pg.Item1 != null) DrawPage(g, pg.Item1, pg.Item2);
-                        if (sample) SampleMark(g, page.Width.Point, page.Height.Point);
+                        if (sample) GeneratePdf.DrawSample(g, page.Width.Point, page.Height.Point);
                     }
                 }
-                SavePdf(doc);
+                GeneratePdf.SavePdf(doc);
             }
             catch (Exception ex) when (!(ex is ThreadAbortException))
             {
-                Log("スケジュール帳のPDFを作成できませんでした。(Schl_GeneratePdf) " + ex.Message);
+                GeneratePdf.Log("スケジュール帳のPDFを作成できませんでした。(Schl_GeneratePdf) " + ex.Message);
             }
         }
 
@@ -186,8 +177,7 @@ namespace karenda
             int times = odd ? Schl_PdfParam._odd_page_times : Schl_PdfParam._even_page_times;
             bool vert = Schl_PdfParam._layout1 == 1;
 
-            XPen pen = new XPen(MiniCalendar.StrToColor(Schl_PdfParam._each_page_line_color_ary[i], Schl_PdfParam._page_line_alpha), Schl_PdfParam._page_line_width);
-            pen.DashStyle = (XDashStyle)Schl_PdfParam._page_line_type;
+            XPen pen = GeneratePdf.LinePen(Schl_PdfParam._each_page_line_color_ary[i], Schl_PdfParam._page_line_alpha, Schl_PdfParam._page_line_width, Schl_PdfParam._page_line_type);
 
             // 罫線/方眼/ドット（ページ枠の左上から）
             if (odd)
@@ -218,11 +208,19 @@ namespace karenda
             double st = Schl_PdfParam._start_scale_potion;
 
             List<Cell> cells = DayCells(s, odd);
+            string[][] month_ev = null;
+            int ev_month = 0;
             foreach (Cell c in cells)
             {
                 int w = (int)c.day.DayOfWeek;
                 double x = ox + c.x, y = oy + c.y;
-                string[][] ev = Events(c.day);
+                if (c.day.Month != ev_month)
+                {
+                    month_ev = GeneratePdf.ReadEvents(c.day.Year, c.day.Month, Schl_PdfParam._event_set_category_chk_ary);
+                    ev_month = c.day.Month;
+                }
+                string[][] ev = new string[4][];
+                for (int cat = 0; cat < 4; cat++) ev[cat] = month_ev[cat * 32 + c.day.Day];
 
                 // 記念日・イベントの背景色（枠全体）、曜日の背景色（時間の開始位置まで）
                 foreach (string[] e in ev)
@@ -233,33 +231,32 @@ namespace karenda
                 Ruling(g, pen, x, y, c.w, c.h, vert, times);
 
                 // 曜日の文字（枠の左上から）
-                DrawText(g, WeekName(w), Schl_PdfParam._week_char_font, Schl_PdfParam._week_char_size, fore[w][i], Schl_PdfParam._week_char_alpha,
-                    x + Schl_PdfParam._week_char_x, y + Schl_PdfParam._week_char_y, Schl_PdfParam._week_rotate);
+                GeneratePdf.DrawText(g, GeneratePdf.WEEK_STR[Schl_PdfParam._week_char - 1, w], Schl_PdfParam._week_char_font, Schl_PdfParam._week_char_size, fore[w][i], Schl_PdfParam._week_char_alpha,
+                    Mm(x + Schl_PdfParam._week_char_x), Mm(y + Schl_PdfParam._week_char_y), Schl_PdfParam._week_rotate);
 
                 // 記念日・イベントの文字（枠の左上から）
                 string day_col = fore[w][i];
                 for (int cat = 0; cat < 4; cat++)
                 {
                     if (ev[cat] == null) continue;
-                    DrawText(g, ev[cat][1], Schl_PdfParam._event_set_category_font_ary[cat], Schl_PdfParam._event_set_category_size_ary[cat], Schl_PdfParam._event_set_category_color_ary[cat],
-                        Schl_PdfParam._event_set_category_alpha_ary[cat], x + Schl_PdfParam._event_set_category_x_ary[cat], y + Schl_PdfParam._event_set_category_y_ary[cat], 0);
+                    GeneratePdf.DrawText(g, ev[cat][1], Schl_PdfParam._event_set_category_font_ary[cat], Schl_PdfParam._event_set_category_size_ary[cat], Schl_PdfParam._event_set_category_color_ary[cat],
+                        Schl_PdfParam._event_set_category_alpha_ary[cat], Mm(x + Schl_PdfParam._event_set_category_x_ary[cat]), Mm(y + Schl_PdfParam._event_set_category_y_ary[cat]), 0);
                     if (ev[cat][3] == "1") day_col = ev[cat][2];
                 }
 
                 // マーク、日にちの文字（枠の左上から）、六曜（日にちの右下から）
                 string ds = Schl_PdfParam._day_char == 2 ? c.day.Day.ToString("D2") : c.day.Day.ToString();
-                double dx = x + Schl_PdfParam._day_char_x, dy = y + Schl_PdfParam._day_char_y;
-                double tw = g.MeasureString(ds, new XFont(Schl_PdfParam._day_char_font, Schl_PdfParam._day_char_size, XFontStyle.Regular)).Width;
+                double dx = Mm(x + Schl_PdfParam._day_char_x), dy = Mm(y + Schl_PdfParam._day_char_y);
                 foreach (string[] e in ev)
                 {
-                    if (e != null) DrawMark(g, int.Parse(e[6]), e[7], int.Parse(e[8]), Mm(dx), Mm(dy), tw, Schl_PdfParam._day_char_size);
+                    if (e != null) GeneratePdf.DrawMark(g, int.Parse(e[6]), e[7], int.Parse(e[8]), dx, dy, Schl_PdfParam._day_char_size);
                 }
-                DrawText(g, ds, Schl_PdfParam._day_char_font, Schl_PdfParam._day_char_size, day_col, Schl_PdfParam._day_char_alpha, dx, dy, Schl_PdfParam._day_rotate);
+                double right = GeneratePdf.DrawText(g, ds, Schl_PdfParam._day_char_font, Schl_PdfParam._day_char_size, day_col, Schl_PdfParam._day_char_alpha, dx, dy, Schl_PdfParam._day_rotate);
                 int r = rokuyo_on ? GeneratePdf.RokuyoIndex(c.day.Year, c.day.Month, c.day.Day) : -1;
                 if (r >= 0 && Schl_PdfParam._rokuyo_char_ary[r] == 1)
                 {
-                    DrawText(g, ROKUYO[r], Schl_PdfParam._rokuyo_char_font, Schl_PdfParam._rokuyo_char_size, rokuyo_col[r][i], Schl_PdfParam._rokuyo_char_alpha,
-                        dx + tw / Mm(1) + Schl_PdfParam._rokuyo_char_x, dy + Schl_PdfParam._rokuyo_char_y, 0);
+                    GeneratePdf.DrawText(g, GeneratePdf.ROKUYO_STR[r], Schl_PdfParam._rokuyo_char_font, Schl_PdfParam._rokuyo_char_size, rokuyo_col[r][i], Schl_PdfParam._rokuyo_char_alpha,
+                        right + Mm(Schl_PdfParam._rokuyo_char_x), dy + Mm(Schl_PdfParam._rokuyo_char_y), 0);
                 }
             }
             Scale(g, cells, ox, oy, times, i);
@@ -268,10 +265,10 @@ namespace karenda
             if (Schl_PdfParam._layout2 != 20 || !odd)
             {
                 Titles(g, s, ox, oy);
-                DrawText(g, Schl_PdfParam._each_page_note1_ary[i], Schl_PdfParam._note1_font, Schl_PdfParam._note1_size, Schl_PdfParam._each_page_note1_color_ary[i], Schl_PdfParam._note1_alpha,
-                    ox + Schl_PdfParam._each_page_note1_x_ary[i], oy + Schl_PdfParam._each_page_note1_y_ary[i], 0);
-                DrawText(g, Schl_PdfParam._each_page_note2_ary[i], Schl_PdfParam._note2_font, Schl_PdfParam._note2_size, Schl_PdfParam._each_page_note2_color_ary[i], Schl_PdfParam._note2_alpha,
-                    ox + Schl_PdfParam._each_page_note2_x_ary[i], oy + Schl_PdfParam._each_page_note2_y_ary[i], 0);
+                GeneratePdf.DrawText(g, Schl_PdfParam._each_page_note1_ary[i], Schl_PdfParam._note1_font, Schl_PdfParam._note1_size, Schl_PdfParam._each_page_note1_color_ary[i], Schl_PdfParam._note1_alpha,
+                    Mm(ox + Schl_PdfParam._each_page_note1_x_ary[i]), Mm(oy + Schl_PdfParam._each_page_note1_y_ary[i]), 0);
+                GeneratePdf.DrawText(g, Schl_PdfParam._each_page_note2_ary[i], Schl_PdfParam._note2_font, Schl_PdfParam._note2_size, Schl_PdfParam._each_page_note2_color_ary[i], Schl_PdfParam._note2_alpha,
+                    Mm(ox + Schl_PdfParam._each_page_note2_x_ary[i]), Mm(oy + Schl_PdfParam._each_page_note2_y_ary[i]), 0);
             }
 
             // ミニカレンダー 前月・当月・次月（ページ枠の左上から）
@@ -288,25 +285,6 @@ namespace karenda
                 if (Schl_PdfParam._even_this_mini_cal == 1) MiniCal(g, i, m0, Schl_PdfParam._even_this_mini_cal_size, ox + Schl_PdfParam._even_this_mini_cal_x, oy + Schl_PdfParam._even_this_mini_cal_y);
                 if (Schl_PdfParam._even_nxt_mini_cal == 1) MiniCal(g, i, m0.AddMonths(1), Schl_PdfParam._even_nxt_mini_cal_size, ox + Schl_PdfParam._even_nxt_mini_cal_x, oy + Schl_PdfParam._even_nxt_mini_cal_y);
             }
-        }
-
-        //-----------------------------------------------------------------------------
-        // その日の記念日・イベント（表示するカテゴリで文字のあるもの）。DBRead_day の項目の配列、なければ null
-        //-----------------------------------------------------------------------------
-        static string[][] Events(DateTime d)
-        {
-            string[][] ev = new string[4][];
-            for (int cat = 0; cat < 4; cat++)
-            {
-                if (Schl_PdfParam._event_set_category_chk_ary[cat] != 1) continue;
-                try
-                {
-                    string[] e = EventProc.DBRead_day(d.Year, d.Month, d.Day, cat + 1).Split(',');
-                    if (e.Length > 8 && e[1] != "") ev[cat] = e;
-                }
-                catch (Exception) { }
-            }
-            return ev;
         }
 
         //-----------------------------------------------------------------------------
@@ -335,7 +313,7 @@ namespace karenda
             bool vert = Schl_PdfParam._layout1 == 1;
             XPen pen = new XPen(MiniCalendar.StrToColor(Schl_PdfParam._each_page_scale_line_color_ary[i], 100), 0.5);
             XBrush brush = new XSolidBrush(MiniCalendar.StrToColor(Schl_PdfParam._each_page_scale_char_color_ary[i], 100));
-            XFont font = new XFont(Schl_PdfParam._scale_font, Schl_PdfParam._scale_font_size, XFontStyle.Regular);
+            XFont font = GeneratePdf.GetFont(Schl_PdfParam._scale_font, Schl_PdfParam._scale_font_size);
             int sub = Math.Max(1, Schl_PdfParam._small_scale);
             List<double> done = new List<double>();
             foreach (Cell c in cells)
@@ -365,67 +343,38 @@ namespace karenda
             int i = s.inx;
             if (Schl_PdfParam._year_char == 1)
             {
-                double w = DrawText(g, s.year.ToString(), Schl_PdfParam._year_char_font, Schl_PdfParam._year_char_size, Schl_PdfParam._each_page_year_color_ary[i], Schl_PdfParam._year_char_alpha,
-                    ox + Schl_PdfParam._year_char_x, oy + Schl_PdfParam._year_char_y, 0);
+                double right = GeneratePdf.DrawText(g, s.year.ToString(), Schl_PdfParam._year_char_font, Schl_PdfParam._year_char_size, Schl_PdfParam._each_page_year_color_ary[i],
+                    Schl_PdfParam._year_char_alpha, Mm(ox + Schl_PdfParam._year_char_x), Mm(oy + Schl_PdfParam._year_char_y), 0);
                 if (Schl_PdfParam._year_nen == 1)
                 {
-                    DrawText(g, "年", Schl_PdfParam._year_nen_font, Schl_PdfParam._year_nen_size, Schl_PdfParam._each_page_nen_color_ary[i], Schl_PdfParam._year_nen_alpha,
-                        ox + Schl_PdfParam._year_char_x + w + Schl_PdfParam._year_nen_x, oy + Schl_PdfParam._year_nen_y, 0);
+                    GeneratePdf.DrawText(g, "年", Schl_PdfParam._year_nen_font, Schl_PdfParam._year_nen_size, Schl_PdfParam._each_page_nen_color_ary[i], Schl_PdfParam._year_nen_alpha,
+                        right + Mm(Schl_PdfParam._year_nen_x), Mm(oy + Schl_PdfParam._year_nen_y), 0);
                 }
             }
             if (Schl_PdfParam._gengo_char == 1)
             {
-                bool reiwa = new DateTime(s.year, s.month, 1) >= new DateTime(2019, 5, 1);
-                int gy = s.year - (reiwa ? 2018 : 1988);
-                DrawText(g, reiwa ? "令和" : "平成", Schl_PdfParam._gengo_char_font, Schl_PdfParam._gengo_char_size, Schl_PdfParam._each_page_gengo_color_ary[i], Schl_PdfParam._gengo_char_alpha,
-                    ox + Schl_PdfParam._gengo_char_x, oy + Schl_PdfParam._gengo_char_y, 0);
-                double w = DrawText(g, Schl_PdfParam._gengo_suji == 2 ? gy.ToString("D2") : gy.ToString(), Schl_PdfParam._gengo_suji_font, Schl_PdfParam._gengo_suji_size,
-                    Schl_PdfParam._each_page_gengo_suji_color_ary[i], Schl_PdfParam._gengo_suji_alpha, ox + Schl_PdfParam._gengo_suji_x, oy + Schl_PdfParam._gengo_suji_y, 0);
-                DrawText(g, "年", Schl_PdfParam._gengo_nen_font, Schl_PdfParam._gengo_nen_size, Schl_PdfParam._each_page_gengo_nen_color_ary[i], Schl_PdfParam._gengo_nen_alpha,
-                    ox + Schl_PdfParam._gengo_suji_x + w + Schl_PdfParam._gengo_nen_x, oy + Schl_PdfParam._gengo_nen_y, 0);
+                string[] era = GeneratePdf.Era(s.year, s.month, Schl_PdfParam._gengo_suji);
+                GeneratePdf.DrawText(g, era[0], Schl_PdfParam._gengo_char_font, Schl_PdfParam._gengo_char_size, Schl_PdfParam._each_page_gengo_color_ary[i], Schl_PdfParam._gengo_char_alpha,
+                    Mm(ox + Schl_PdfParam._gengo_char_x), Mm(oy + Schl_PdfParam._gengo_char_y), 0);
+                double right = GeneratePdf.DrawText(g, era[1], Schl_PdfParam._gengo_suji_font, Schl_PdfParam._gengo_suji_size, Schl_PdfParam._each_page_gengo_suji_color_ary[i],
+                    Schl_PdfParam._gengo_suji_alpha, Mm(ox + Schl_PdfParam._gengo_suji_x), Mm(oy + Schl_PdfParam._gengo_suji_y), 0);
+                GeneratePdf.DrawText(g, "年", Schl_PdfParam._gengo_nen_font, Schl_PdfParam._gengo_nen_size, Schl_PdfParam._each_page_gengo_nen_color_ary[i], Schl_PdfParam._gengo_nen_alpha,
+                    right + Mm(Schl_PdfParam._gengo_nen_x), Mm(oy + Schl_PdfParam._gengo_nen_y), 0);
             }
             if (Schl_PdfParam._month_char != 0)
             {
-                double w = DrawText(g, Schl_PdfParam._month_char == 2 ? s.month.ToString("D2") : s.month.ToString(), Schl_PdfParam._month_char_font, Schl_PdfParam._month_char_size,
-                    Schl_PdfParam._each_page_month_suji_color_ary[i], Schl_PdfParam._month_char_alpha, ox + Schl_PdfParam._month_char_x, oy + Schl_PdfParam._month_char_y, 0);
+                double right = GeneratePdf.DrawText(g, Schl_PdfParam._month_char == 2 ? s.month.ToString("D2") : s.month.ToString(), Schl_PdfParam._month_char_font, Schl_PdfParam._month_char_size,
+                    Schl_PdfParam._each_page_month_suji_color_ary[i], Schl_PdfParam._month_char_alpha, Mm(ox + Schl_PdfParam._month_char_x), Mm(oy + Schl_PdfParam._month_char_y), 0);
                 if (Schl_PdfParam._month_tuki == 1)
                 {
-                    DrawText(g, "月", Schl_PdfParam._month_tuki_font, Schl_PdfParam._month_tuki_size, Schl_PdfParam._each_page_month_tuki_color_ary[i], Schl_PdfParam._month_tuki_alpha,
-                        ox + Schl_PdfParam._month_char_x + w + Schl_PdfParam._month_tuki_x, oy + Schl_PdfParam._month_tuki_y, 0);
+                    GeneratePdf.DrawText(g, "月", Schl_PdfParam._month_tuki_font, Schl_PdfParam._month_tuki_size, Schl_PdfParam._each_page_month_tuki_color_ary[i], Schl_PdfParam._month_tuki_alpha,
+                        right + Mm(Schl_PdfParam._month_tuki_x), Mm(oy + Schl_PdfParam._month_tuki_y), 0);
                 }
             }
-            if (Schl_PdfParam._month_eng != 0)
-            {
-                // 1 (Jan.) 2 (January) 3 (JANUARY)
-                string n = CultureInfo.InvariantCulture.DateTimeFormat.GetMonthName(s.month);
-                n = Schl_PdfParam._month_eng == 1 ? (n.Length > 3 ? n.Substring(0, 3) + "." : n) : Schl_PdfParam._month_eng == 3 ? n.ToUpper() : n;
-                DrawText(g, n, Schl_PdfParam._month_eng_font, Schl_PdfParam._month_eng_size, Schl_PdfParam._each_page_month_eng_color_ary[i], Schl_PdfParam._month_eng_alpha,
-                    ox + Schl_PdfParam._month_eng_x, oy + Schl_PdfParam._month_eng_y, 0);
-            }
-            if (Schl_PdfParam._month_wamei != 0)
-            {
-                // 1 (睦月) 2 (むつき) 3 (睦月（むつき）)
-                string n = Schl_PdfParam._month_wamei == 1 ? WAMEI[s.month - 1] : Schl_PdfParam._month_wamei == 2 ? WAMEI_KANA[s.month - 1] : WAMEI[s.month - 1] + "（" + WAMEI_KANA[s.month - 1] + "）";
-                DrawText(g, n, Schl_PdfParam._month_wamei_font, Schl_PdfParam._month_wamei_size, Schl_PdfParam._each_page_month_wamei_color_ary[i], Schl_PdfParam._month_wamei_alpha,
-                    ox + Schl_PdfParam._month_wamei_x, oy + Schl_PdfParam._month_wamei_y, 0);
-            }
-        }
-
-        // 曜日の文字（_week_char 1 にち 2 にちようび 3 日 4 日曜日 5 Sun 6 SUN 7 Sunday 8 SUNDAY）
-        static string WeekName(int w)
-        {
-            string en = CultureInfo.InvariantCulture.DateTimeFormat.GetDayName((DayOfWeek)w);
-            switch (Schl_PdfParam._week_char)
-            {
-                case 1: return WEEK_KANA[w];
-                case 2: return WEEK_KANA[w] + "ようび";
-                case 3: return WEEK_KANJI[w];
-                case 4: return WEEK_KANJI[w] + "曜日";
-                case 5: return en.Substring(0, 3);
-                case 6: return en.Substring(0, 3).ToUpper();
-                case 7: return en;
-                default: return en.ToUpper();
-            }
+            GeneratePdf.DrawText(g, GeneratePdf.MonthEng(s.month, Schl_PdfParam._month_eng), Schl_PdfParam._month_eng_font, Schl_PdfParam._month_eng_size, Schl_PdfParam._each_page_month_eng_color_ary[i],
+                Schl_PdfParam._month_eng_alpha, Mm(ox + Schl_PdfParam._month_eng_x), Mm(oy + Schl_PdfParam._month_eng_y), 0);
+            GeneratePdf.DrawText(g, GeneratePdf.MonthWamei(s.month, Schl_PdfParam._month_wamei), Schl_PdfParam._month_wamei_font, Schl_PdfParam._month_wamei_size, Schl_PdfParam._each_page_month_wamei_color_ary[i],
+                Schl_PdfParam._month_wamei_alpha, Mm(ox + Schl_PdfParam._month_wamei_x), Mm(oy + Schl_PdfParam._month_wamei_y), 0);
         }
 
         //-----------------------------------------------------------------------------
@@ -446,77 +395,9 @@ namespace karenda
             for (double a = 0; type == 2 && a <= w + 0.001; a += pitch) Line(g, pen, x + a, y, x + a, y + h);
         }
 
-        //-----------------------------------------------------------------------------
-        // 記念日・イベントのマーク（MiniCalendarと同じ 1 丸 2 星 3〜7 画像）。x,y,tw,fs は日にちの文字の左下・幅・サイズ(pt)
-        //-----------------------------------------------------------------------------
-        static void DrawMark(XGraphics g, int mark, string col, int alpha, double x, double y, double tw, double fs)
-        {
-            XPen pen = new XPen(MiniCalendar.StrToColor(col, alpha), 2);
-            pen.LineCap = XLineCap.Round;
-            pen.LineJoin = XLineJoin.Round;
-            double cx = x + tw / 2, cy = y - fs * 0.35;
-            if (mark == 1)
-            {
-                g.DrawEllipse(pen, cx - fs * 0.65, cy - fs * 0.65, fs * 1.3, fs * 1.3);
-            }
-            else if (mark == 2)
-            {
-                XPoint[] p = new XPoint[11];
-                for (int k = 0; k < 11; k++)
-                {
-                    double rr = k % 2 == 0 ? fs * 0.5 : fs;
-                    p[k] = new XPoint(cx + rr * Math.Cos(Math.PI * k / 5), cy + rr * Math.Sin(Math.PI * k / 5));
-                }
-                g.DrawLines(pen, p);
-            }
-            else if (mark >= 3 && mark <= 7)
-            {
-                string fname = "./img/" + new[] { "mark_heart", "mark_pin1", "mark_pin2", "mark_mail", "mark_tel" }[mark - 3] + ".png";
-                if (!File.Exists(fname)) return;
-                XColor mc = MiniCalendar.StrToColor(col, alpha);
-                using (System.Drawing.Bitmap src = new System.Drawing.Bitmap(fname))
-                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(src))
-                {
-                    for (int px = 0; px < bmp.Width; px++)
-                    {
-                        for (int py = 0; py < bmp.Height; py++)
-                        {
-                            int a = bmp.GetPixel(px, py).A;
-                            if (a != 0) bmp.SetPixel(px, py, System.Drawing.Color.FromArgb(a * alpha / 100, mc.R, mc.G, mc.B));
-                        }
-                    }
-                    using (MemoryStream ms = new MemoryStream())
-                    {
-                        bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        XImage img = XImage.FromStream(ms);
-                        g.DrawImage(img, cx - fs, y - fs * 1.5, fs * 2, fs * 2);
-                    }
-                }
-            }
-        }
-
         static void MiniCal(XGraphics g, int i, DateTime m, int size, double x, double y)
         {
             MiniCalendar.AddMiniCalendar(g, i, m.Year, m.Month, Mm(x), Mm(y), size, true);
-        }
-
-        //-----------------------------------------------------------------------------
-        // 文字を描く（x,y mm：1行目の左下、rotate 度で左回り、改行で複数行）。1行目の幅(mm)を返す
-        //-----------------------------------------------------------------------------
-        static double DrawText(XGraphics g, string str, string font, double size, string col, int alpha, double x, double y, int rotate)
-        {
-            if (str == "") return 0;
-            XFont f = new XFont(font, size, XFontStyle.Regular);
-            XBrush brush = new XSolidBrush(MiniCalendar.StrToColor(col, alpha));
-            string[] lines = str.Split('\n');
-            XGraphicsState state = g.Save();
-            g.RotateAtTransform(-rotate, new XPoint(Mm(x), Mm(y)));
-            for (int k = 0; k < lines.Length; k++)
-            {
-                if (lines[k] != "") g.DrawString(lines[k], f, brush, Mm(x), Mm(y) + k * f.GetHeight());
-            }
-            g.Restore(state);
-            return lines[0] == "" ? 0 : g.MeasureString(lines[0], f).Width / Mm(1);
         }
 
         static void Line(XGraphics g, XPen pen, double x1, double y1, double x2, double y2)
@@ -532,43 +413,6 @@ namespace karenda
         static double Mm(double mm)
         {
             return MiniCalendar.MmToPoint(mm);
-        }
-
-        //-----------------------------------------------------------------------------
-        // 試用中（License.Check() が false）の「Sample」の文字（ページ中央に斜め）
-        //-----------------------------------------------------------------------------
-        static void SampleMark(XGraphics g, double w, double h)
-        {
-            XFont f = new XFont(Schl_PdfParam._day_char_font, w / 5, XFontStyle.Regular);
-            XGraphicsState state = g.Save();
-            g.RotateAtTransform(-30, new XPoint(w / 2, h / 2));
-            g.DrawString("Sample", f, new XSolidBrush(XColor.FromArgb(90, 128, 128, 128)), new XRect(0, 0, w, h), XStringFormats.Center);
-            g.Restore(state);
-        }
-
-        //-----------------------------------------------------------------------------
-        // ./tmp/ に書いてから ./pdf/<年月日時分秒ミリ秒>.pdf へ移す（途中で止められても壊れたPDFを残さない）
-        //-----------------------------------------------------------------------------
-        static void SavePdf(PdfDocument doc)
-        {
-            Directory.CreateDirectory("./pdf/");
-            Directory.CreateDirectory("./tmp/");
-            string name = DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".pdf";
-            doc.Save("./tmp/schl_" + name);
-            File.Move("./tmp/schl_" + name, "./pdf/" + name);
-        }
-
-        static void Log(string msg)
-        {
-            try
-            {
-                byte[] b = Encoding.UTF8.GetBytes("\r\n" + msg + "\r\n");
-                using (FileStream fs = new FileStream("./log/karenda.log", FileMode.Append, FileAccess.Write))
-                {
-                    fs.Write(b, 0, b.Length);
-                }
-            }
-            catch (Exception) { }
         }
     }
 }
