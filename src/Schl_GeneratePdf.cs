@@ -222,12 +222,12 @@ namespace karenda
                 string[][] ev = new string[4][];
                 for (int cat = 0; cat < 4; cat++) ev[cat] = month_ev[cat * 32 + c.day.Day];
 
-                // 記念日・イベントの背景色（枠全体）、曜日の背景色（時間の開始位置まで）
+                // 曜日の背景色（時間の開始位置まで）、記念日・イベントの背景色（枠全体）
+                Rect(g, new XSolidBrush(MiniCalendar.StrToColor(back[w][i], Schl_PdfParam._week_back_alpha)), x, y, vert ? st : c.w, vert ? c.h : st);
                 foreach (string[] e in ev)
                 {
                     if (e != null && e[5] == "1") Rect(g, new XSolidBrush(MiniCalendar.StrToColor(e[4], Schl_PdfParam._day_back_alpha)), x, y, c.w, c.h);
                 }
-                Rect(g, new XSolidBrush(MiniCalendar.StrToColor(back[w][i], Schl_PdfParam._week_back_alpha)), x, y, vert ? st : c.w, vert ? c.h : st);
                 Ruling(g, pen, x, y, c.w, c.h, vert, times);
 
                 // 曜日の文字（枠の左上から）
