@@ -56,7 +56,10 @@ namespace karenda
                         }
                         catch (Exception e)
                         {
-                            Log("カレンダーを作成できませんでした。(GeneratePdf " + (i + 1) + ") " + e.Message);
+                            if (!(e is System.Threading.ThreadAbortException))
+                            {
+                                Log("カレンダーを作成できませんでした。(GeneratePdf " + (i + 1) + ") " + e.Message);
+                            }
                         }
                     }
                     // QRコード
@@ -516,7 +519,10 @@ namespace karenda
             }
             catch (Exception e)
             {
-                Log("画像を表示できません。(GeneratePdf " + path + ") " + e.Message);
+                if (!(e is System.Threading.ThreadAbortException))
+                {
+                    Log("画像を表示できません。(GeneratePdf " + path + ") " + e.Message);
+                }
             }
         }
 
@@ -547,7 +553,10 @@ namespace karenda
             }
             catch (Exception e)
             {
-                Log("QRコードを作成できません。(GeneratePdf) " + e.Message);
+                if (!(e is System.Threading.ThreadAbortException))
+                {
+                    Log("QRコードを作成できません。(GeneratePdf) " + e.Message);
+                }
             }
             if (icon != null) { icon.Dispose(); }
         }
@@ -605,6 +614,9 @@ namespace karenda
             }
         }
 
+        // 12か月のテーブルをそろえたイベントDB（カテゴリ1）
+        static string[] rokuyo_db_list = new string[0];
+
         //-----------------------------------------------------------------------------
         // 六曜の番号（0 大安 1 赤口 2 先勝 3 友引 4 先負 5 仏滅）：(旧暦の月 + 日) % 6
         // 旧暦は ./db/kyureki_<年>.txt から、その年のイベントDB（カテゴリ1）に入れて読む。
@@ -614,9 +626,23 @@ namespace karenda
         {
             try
             {
-                if (!File.Exists("./db/Evt" + year + "_C1_V40.db"))
+                // イベントの入力で1か月だけのテーブルができていることがあるので、12か月のテーブルを年に一度そろえる
+                string db_path = Path.GetFullPath("./db/Evt" + year + "_C1_V40.db");
+                if (Array.IndexOf(rokuyo_db_list, db_path) < 0)
                 {
-                    for (int m = 1; m <= 12; m++) { EventProc.Create(year, m, 1); }
+                    for (int m = 1; m <= 12; m++)
+                    {
+                        try
+                        {
+                            EventProc.Create(year, m, 1);
+                        }
+                        catch (Exception)
+                        {
+                            // テーブルがすでにある月
+                        }
+                    }
+                    Array.Resize(ref rokuyo_db_list, rokuyo_db_list.Length + 1);
+                    rokuyo_db_list[rokuyo_db_list.Length - 1] = db_path;
                 }
                 EventProc.DBSetKyureki(year);
                 string[] md = EventProc.DBReadKyureki(year, month, day).Split('.');
