@@ -115,6 +115,21 @@ namespace karenda.Tests
             Assert.DoesNotContain("仏滅", text);
         }
 
+        // 2038年（旧暦データの範囲の年）にイベントを1件入れてから六曜をオン：その年のすべての日に六曜
+        [Fact]
+        public void EventInANewYearKeepsRokuyoOnEveryDay()
+        {
+            GenerateSendHtml.GenHtml("karenda_gen", "html", "?", "event_edit_btn_clk=" + Uri.EscapeDataString("2038,1,15,1,会議,#000000,0,#ffffff,0,0,#ff0000,100")
+                + "&inx=0&gen_flag=false", "", new StateObject());
+            PdfParam._month_no = 12;
+            PdfParam._each_year_ary = Enumerable.Repeat(2038, 12).ToArray();
+            PdfParam._each_month_ary = Enumerable.Range(1, 12).ToArray();
+            PdfParam._rokuyo_char_ary = new[] { 1, 1, 1, 1, 1, 1 };
+            string text = Run("pdftotext", Gen(GeneratePdf.PdfGen) + " -");
+            Assert.Contains("会議", text);
+            Assert.Equal(365, Regex.Matches(text, "大安|赤口|先勝|友引|先負|仏滅").Count);
+        }
+
         // ない画像ファイル、知らないフォントでもPDFはでき、ある画像とQRコードは入る
         [Fact]
         public void MissingPictureAndUnknownFontDoNotStopThePdf()
