@@ -12,15 +12,28 @@ namespace karenda
         // 1枚（シート）：日にちの期間、各シートの設定の番号、年・月の文字とミニカレンダーの年月
         internal class Sheet
         {
-            public DateTime first, last;
-            public int inx, year, month;
+            public DateTime first;
+            public DateTime last;
+            public int inx;
+            public int year;
+            public int month;
         }
 
         // 日にちの枠（ページ枠の左上から mm）
         internal class Cell
         {
             public DateTime day;
-            public double x, y, w, h;
+            public double x;
+            public double y;
+            public double w;
+            public double h;
+        }
+
+        // PDFの1ページ：シート（null は空白ページ）と右ページか
+        internal class Page
+        {
+            public Sheet sheet;
+            public bool odd;
         }
 
         //-----------------------------------------------------------------------------
@@ -33,22 +46,31 @@ namespace karenda
             {
                 bool sample = !License.Check();
                 PdfDocument doc = new PdfDocument();
-                foreach (Tuple<Sheet, bool> pg in Pages(Sheets()))
+                foreach (Page pg in Pages(Sheets()))
                 {
                     PdfPage page = doc.AddPage();
                     page.Width = XUnit.FromMillimeter(Schl_PdfParam._paper_free_hori);
                     page.Height = XUnit.FromMillimeter(Schl_PdfParam._paper_free_verti);
                     using (XGraphics g = XGraphics.FromPdfPage(page))
                     {
-                        if (pg.Item1 != null) DrawPage(g, pg.Item1, pg.Item2);
-                        if (sample) GeneratePdf.DrawSample(g, page.Width.Point, page.Height.Point);
+                        if (pg.sheet != null)
+                        {
+                            DrawPage(g, pg.sheet, pg.odd);
+                        }
+                        if (sample)
+                        {
+                            GeneratePdf.DrawSample(g, page.Width.Point, page.Height.Point);
+                        }
                     }
                 }
                 GeneratePdf.SavePdf(doc);
             }
-            catch (Exception ex) when (!(ex is ThreadAbortException))
+            catch (Exception e)
             {
-                GeneratePdf.Log("スケジュール帳のPDFを作成できませんでした。(Schl_GeneratePdf) " + ex.Message);
+                if (!(e is ThreadAbortException))
+                {
+                    GeneratePdf.Log("スケジュール帳のPDFを作成できませんでした。(Schl_GeneratePdf) " + e.Message);
+                }
             }
         }
 
@@ -68,27 +90,54 @@ namespace karenda
                 {
                     DateTime b = w.AddDays(6) > p1 ? p1 : w.AddDays(6);
                     int row = (WeekPos(new DateTime(b.Year, b.Month, 1)) + b.Day - 1) / 7;
-                    list.Add(new Sheet { first = w, last = w.AddDays(6), inx = Schl_PdfParam._layout1 == 0 ? row : Math.Min(row, 3), year = b.Year, month = b.Month });
+                    Sheet week = new Sheet();
+                    week.first = w;
+                    week.last = w.AddDays(6);
+                    week.inx = Schl_PdfParam._layout1 == 0 ? row : Math.Min(row, 3);
+                    week.year = b.Year;
+                    week.month = b.Month;
+                    list.Add(week);
                 }
                 return list;
             }
             for (int m = 0; m < Schl_PdfParam._months; m++)
             {
-                DateTime f = p0.AddMonths(m), l = f.AddMonths(1).AddDays(-1);
+                DateTime f = p0.AddMonths(m);
+                DateTime l = f.AddMonths(1).AddDays(-1);
                 if (Schl_PdfParam._sheet_term == 2)
                 {
-                    list.Add(new Sheet { first = f, last = l, inx = m, year = f.Year, month = f.Month });
+                    Sheet month_sheet = new Sheet();
+                    month_sheet.first = f;
+                    month_sheet.last = l;
+                    month_sheet.inx = m;
+                    month_sheet.year = f.Year;
+                    month_sheet.month = f.Month;
+                    list.Add(month_sheet);
                 }
                 else
                 {
-                    list.Add(new Sheet { first = f, last = f.AddDays(14), inx = 0, year = f.Year, month = f.Month });
-                    list.Add(new Sheet { first = f.AddDays(15), last = l, inx = 1, year = f.Year, month = f.Month });
+                    Sheet first_half = new Sheet();
+                    first_half.first = f;
+                    first_half.last = f.AddDays(14);
+                    first_half.inx = 0;
+                    first_half.year = f.Year;
+                    first_half.month = f.Month;
+                    list.Add(first_half);
+                    Sheet second_half = new Sheet();
+                    second_half.first = f.AddDays(15);
+                    second_half.last = l;
+                    second_half.inx = 1;
+                    second_half.year = f.Year;
+                    second_half.month = f.Month;
+                    list.Add(second_half);
                 }
             }
             return list;
         }
 
+        //-----------------------------------------------------------------------------
         // 週の始まりから何日目の曜日か
+        //-----------------------------------------------------------------------------
         static int WeekPos(DateTime d)
         {
             return ((int)d.DayOfWeek - Schl_PdfParam._week_start + 7) % 7;
@@ -99,27 +148,35 @@ namespace karenda
         // 見開き(20)：1枚を左右2ページに（右ページは必ず表示）
         // 1ページ1枚(10)：左右交互に。右ページを空白にするときは左ページだけに置く
         //-----------------------------------------------------------------------------
-        internal static List<Tuple<Sheet, bool>> Pages(List<Sheet> sheets)
+        internal static List<Page> Pages(List<Sheet> sheets)
         {
-            List<Tuple<Sheet, bool>> pages = new List<Tuple<Sheet, bool>> { Tuple.Create((Sheet)null, true) };
+            List<Page> pages = new List<Page>();
+            Page blank = new Page();
+            blank.odd = true;
+            pages.Add(blank);
             foreach (Sheet s in sheets)
             {
                 bool odd = pages.Count % 2 == 0;
                 if (odd && Schl_PdfParam._layout2 != 20 && Schl_PdfParam._exist_odd_page == 0)
                 {
-                    pages.Add(Tuple.Create((Sheet)null, true));
+                    Page skip = new Page();
+                    skip.odd = true;
+                    pages.Add(skip);
                     odd = false;
                 }
-                pages.Add(Tuple.Create(s, odd));
-                if (Schl_PdfParam._layout2 == 20) pages.Add(Tuple.Create(s, true));
+                Page pg = new Page();
+                pg.sheet = s;
+                pg.odd = odd;
+                pages.Add(pg);
+                if (Schl_PdfParam._layout2 == 20)
+                {
+                    Page right = new Page();
+                    right.sheet = s;
+                    right.odd = true;
+                    pages.Add(right);
+                }
             }
             return pages;
-        }
-
-        // 日にちの枠の長さ（1時間の長さ × 時間数 + 時間の開始位置）mm
-        static double FrameLen(bool odd)
-        {
-            return Schl_PdfParam._time_size * (odd ? Schl_PdfParam._odd_page_times : Schl_PdfParam._even_page_times) + Schl_PdfParam._start_scale_potion;
         }
 
         //-----------------------------------------------------------------------------
@@ -131,36 +188,60 @@ namespace karenda
         internal static List<Cell> DayCells(Sheet s, bool odd)
         {
             List<Cell> cells = new List<Cell>();
-            double len = FrameLen(odd);
+            // 日にちの枠の長さ（1時間の長さ × 時間数 + 時間の開始位置）mm
+            double len = Schl_PdfParam._time_size * (odd ? Schl_PdfParam._odd_page_times : Schl_PdfParam._even_page_times) + Schl_PdfParam._start_scale_potion;
             bool spread = Schl_PdfParam._layout2 == 20;
             int days = (s.last - s.first).Days + 1;
             int[] size = Schl_PdfParam._week_size_ary;
             if (Schl_PdfParam._layout1 == 0)
             {
                 int n = spread ? Schl_PdfParam._even_page_days : 7;
-                int c0 = spread && odd ? n : 0, c1 = spread && !odd ? n : 7;
+                int c0 = spread && odd ? n : 0;
+                int c1 = spread && !odd ? n : 7;
                 int pos0 = WeekPos(s.first);
                 for (int k = 0; k < days; k++)
                 {
                     int col = (pos0 + k) % 7;
-                    if (col < c0 || col >= c1) continue;
+                    if (col < c0 || col >= c1)
+                    {
+                        continue;
+                    }
                     double x = 0;
-                    for (int j = c0; j < col; j++) x += size[(Schl_PdfParam._week_start + j) % 7];
+                    for (int j = c0; j < col; j++)
+                    {
+                        x += size[(Schl_PdfParam._week_start + j) % 7];
+                    }
                     DateTime d = s.first.AddDays(k);
-                    cells.Add(new Cell { day = d, x = x, y = (pos0 + k) / 7 * len, w = size[(int)d.DayOfWeek], h = len });
+                    Cell cell = new Cell();
+                    cell.day = d;
+                    cell.x = x;
+                    cell.y = (pos0 + k) / 7 * len;
+                    cell.w = size[(int)d.DayOfWeek];
+                    cell.h = len;
+                    cells.Add(cell);
                 }
                 return cells;
             }
             int half = (days + 1) / 2;
-            int k0 = spread && odd ? half : 0, k1 = spread && !odd ? half : days;
+            int k0 = spread && odd ? half : 0;
+            int k1 = spread && !odd ? half : days;
             int cols = !spread && Schl_PdfParam._sheet_term == 2 ? Schl_PdfParam._page_row : 1;
             int per = (k1 - k0 + cols - 1) / cols;
             double y = 0;
             for (int k = k0; k < k1; k++)
             {
-                if ((k - k0) % per == 0) y = 0;
+                if ((k - k0) % per == 0)
+                {
+                    y = 0;
+                }
                 DateTime d = s.first.AddDays(k);
-                cells.Add(new Cell { day = d, x = (k - k0) / per * len, y = y, w = len, h = size[(int)d.DayOfWeek] });
+                Cell cell = new Cell();
+                cell.day = d;
+                cell.x = (k - k0) / per * len;
+                cell.y = y;
+                cell.w = len;
+                cell.h = size[(int)d.DayOfWeek];
+                cells.Add(cell);
                 y += size[(int)d.DayOfWeek];
             }
             return cells;
@@ -213,20 +294,27 @@ namespace karenda
             foreach (Cell c in cells)
             {
                 int w = (int)c.day.DayOfWeek;
-                double x = ox + c.x, y = oy + c.y;
+                double x = ox + c.x;
+                double y = oy + c.y;
                 if (c.day.Month != ev_month)
                 {
                     month_ev = GeneratePdf.ReadEvents(c.day.Year, c.day.Month, Schl_PdfParam._event_set_category_chk_ary);
                     ev_month = c.day.Month;
                 }
                 string[][] ev = new string[4][];
-                for (int cat = 0; cat < 4; cat++) ev[cat] = month_ev[cat * 32 + c.day.Day];
+                for (int cat = 0; cat < 4; cat++)
+                {
+                    ev[cat] = month_ev[cat * 32 + c.day.Day];
+                }
 
                 // 曜日の背景色（時間の開始位置まで）、記念日・イベントの背景色（枠全体）
                 Rect(g, new XSolidBrush(MiniCalendar.StrToColor(back[w][i], Schl_PdfParam._week_back_alpha)), x, y, vert ? st : c.w, vert ? c.h : st);
                 foreach (string[] e in ev)
                 {
-                    if (e != null && e[5] == "1") Rect(g, new XSolidBrush(MiniCalendar.StrToColor(e[4], Schl_PdfParam._day_back_alpha)), x, y, c.w, c.h);
+                    if (e != null && e[5] == "1")
+                    {
+                        Rect(g, new XSolidBrush(MiniCalendar.StrToColor(e[4], Schl_PdfParam._day_back_alpha)), x, y, c.w, c.h);
+                    }
                 }
                 Ruling(g, pen, x, y, c.w, c.h, vert, times);
 
@@ -238,18 +326,28 @@ namespace karenda
                 string day_col = fore[w][i];
                 for (int cat = 0; cat < 4; cat++)
                 {
-                    if (ev[cat] == null) continue;
+                    if (ev[cat] == null)
+                    {
+                        continue;
+                    }
                     GeneratePdf.DrawText(g, ev[cat][1], Schl_PdfParam._event_set_category_font_ary[cat], Schl_PdfParam._event_set_category_size_ary[cat], Schl_PdfParam._event_set_category_color_ary[cat],
                         Schl_PdfParam._event_set_category_alpha_ary[cat], Mm(x + Schl_PdfParam._event_set_category_x_ary[cat]), Mm(y + Schl_PdfParam._event_set_category_y_ary[cat]), 0);
-                    if (ev[cat][3] == "1") day_col = ev[cat][2];
+                    if (ev[cat][3] == "1")
+                    {
+                        day_col = ev[cat][2];
+                    }
                 }
 
                 // マーク、日にちの文字（枠の左上から）、六曜（日にちの右下から）
                 string ds = Schl_PdfParam._day_char == 2 ? c.day.Day.ToString("D2") : c.day.Day.ToString();
-                double dx = Mm(x + Schl_PdfParam._day_char_x), dy = Mm(y + Schl_PdfParam._day_char_y);
+                double dx = Mm(x + Schl_PdfParam._day_char_x);
+                double dy = Mm(y + Schl_PdfParam._day_char_y);
                 foreach (string[] e in ev)
                 {
-                    if (e != null) GeneratePdf.DrawMark(g, int.Parse(e[6]), e[7], int.Parse(e[8]), dx, dy, Schl_PdfParam._day_char_size);
+                    if (e != null)
+                    {
+                        GeneratePdf.DrawMark(g, int.Parse(e[6]), e[7], int.Parse(e[8]), dx, dy, Schl_PdfParam._day_char_size);
+                    }
                 }
                 double right = GeneratePdf.DrawText(g, ds, Schl_PdfParam._day_char_font, Schl_PdfParam._day_char_size, day_col, Schl_PdfParam._day_char_alpha, dx, dy, Schl_PdfParam._day_rotate);
                 int r = rokuyo_on ? GeneratePdf.RokuyoIndex(c.day.Year, c.day.Month, c.day.Day) : -1;
@@ -275,15 +373,33 @@ namespace karenda
             DateTime m0 = new DateTime(s.year, s.month, 1);
             if (odd)
             {
-                if (Schl_PdfParam._odd_pre_mini_cal == 1) MiniCal(g, i, m0.AddMonths(-1), Schl_PdfParam._odd_pre_mini_cal_size, ox + Schl_PdfParam._odd_pre_mini_cal_x, oy + Schl_PdfParam._odd_pre_mini_cal_y);
-                if (Schl_PdfParam._odd_this_mini_cal == 1) MiniCal(g, i, m0, Schl_PdfParam._odd_this_mini_cal_size, ox + Schl_PdfParam._odd_this_mini_cal_x, oy + Schl_PdfParam._odd_this_mini_cal_y);
-                if (Schl_PdfParam._odd_nxt_mini_cal == 1) MiniCal(g, i, m0.AddMonths(1), Schl_PdfParam._odd_nxt_mini_cal_size, ox + Schl_PdfParam._odd_nxt_mini_cal_x, oy + Schl_PdfParam._odd_nxt_mini_cal_y);
+                if (Schl_PdfParam._odd_pre_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0.AddMonths(-1), Schl_PdfParam._odd_pre_mini_cal_size, ox + Schl_PdfParam._odd_pre_mini_cal_x, oy + Schl_PdfParam._odd_pre_mini_cal_y);
+                }
+                if (Schl_PdfParam._odd_this_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0, Schl_PdfParam._odd_this_mini_cal_size, ox + Schl_PdfParam._odd_this_mini_cal_x, oy + Schl_PdfParam._odd_this_mini_cal_y);
+                }
+                if (Schl_PdfParam._odd_nxt_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0.AddMonths(1), Schl_PdfParam._odd_nxt_mini_cal_size, ox + Schl_PdfParam._odd_nxt_mini_cal_x, oy + Schl_PdfParam._odd_nxt_mini_cal_y);
+                }
             }
             else
             {
-                if (Schl_PdfParam._even_pre_mini_cal == 1) MiniCal(g, i, m0.AddMonths(-1), Schl_PdfParam._even_pre_mini_cal_size, ox + Schl_PdfParam._even_pre_mini_cal_x, oy + Schl_PdfParam._even_pre_mini_cal_y);
-                if (Schl_PdfParam._even_this_mini_cal == 1) MiniCal(g, i, m0, Schl_PdfParam._even_this_mini_cal_size, ox + Schl_PdfParam._even_this_mini_cal_x, oy + Schl_PdfParam._even_this_mini_cal_y);
-                if (Schl_PdfParam._even_nxt_mini_cal == 1) MiniCal(g, i, m0.AddMonths(1), Schl_PdfParam._even_nxt_mini_cal_size, ox + Schl_PdfParam._even_nxt_mini_cal_x, oy + Schl_PdfParam._even_nxt_mini_cal_y);
+                if (Schl_PdfParam._even_pre_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0.AddMonths(-1), Schl_PdfParam._even_pre_mini_cal_size, ox + Schl_PdfParam._even_pre_mini_cal_x, oy + Schl_PdfParam._even_pre_mini_cal_y);
+                }
+                if (Schl_PdfParam._even_this_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0, Schl_PdfParam._even_this_mini_cal_size, ox + Schl_PdfParam._even_this_mini_cal_x, oy + Schl_PdfParam._even_this_mini_cal_y);
+                }
+                if (Schl_PdfParam._even_nxt_mini_cal == 1)
+                {
+                    MiniCal(g, i, m0.AddMonths(1), Schl_PdfParam._even_nxt_mini_cal_size, ox + Schl_PdfParam._even_nxt_mini_cal_x, oy + Schl_PdfParam._even_nxt_mini_cal_y);
+                }
             }
         }
 
@@ -297,10 +413,19 @@ namespace karenda
             int sub = pl >= 3 && Schl_PdfParam._small_scale > 0 ? Schl_PdfParam._small_scale : 1;
             for (int k = 0; k < times * sub; k++)
             {
-                if (pl < (k == 0 ? 1 : k % sub == 0 ? 2 : 3)) continue;
+                if (pl < (k == 0 ? 1 : k % sub == 0 ? 2 : 3))
+                {
+                    continue;
+                }
                 double t = Schl_PdfParam._start_scale_potion + k * Schl_PdfParam._time_size / sub;
-                if (vert) Line(g, pen, x + t, y, x + t, y + h);
-                else Line(g, pen, x, y + t, x + w, y + t);
+                if (vert)
+                {
+                    Line(g, pen, x + t, y, x + t, y + h);
+                }
+                else
+                {
+                    Line(g, pen, x, y + t, x + w, y + t);
+                }
             }
         }
 
@@ -309,7 +434,10 @@ namespace karenda
         //-----------------------------------------------------------------------------
         static void Scale(XGraphics g, List<Cell> cells, double ox, double oy, int times, int i)
         {
-            if (Schl_PdfParam._scale != 1) return;
+            if (Schl_PdfParam._scale != 1)
+            {
+                return;
+            }
             bool vert = Schl_PdfParam._layout1 == 1;
             XPen pen = new XPen(MiniCalendar.StrToColor(Schl_PdfParam._each_page_scale_line_color_ary[i], 100), 0.5);
             XBrush brush = new XSolidBrush(MiniCalendar.StrToColor(Schl_PdfParam._each_page_scale_char_color_ary[i], 100));
@@ -319,18 +447,37 @@ namespace karenda
             foreach (Cell c in cells)
             {
                 double a = vert ? c.x : c.y;
-                if (done.Contains(a)) continue;
+                if (done.Contains(a))
+                {
+                    continue;
+                }
                 done.Add(a);
                 for (int k = 0; k <= times * sub; k++)
                 {
-                    double t = a + Schl_PdfParam._start_scale_potion + k * Schl_PdfParam._time_size / sub, tick = k % sub == 0 ? 1.5 : 0.8;
-                    if (vert) Line(g, pen, ox + t, oy - tick, ox + t, oy);
-                    else Line(g, pen, ox - tick, oy + t, ox, oy + t);
-                    if (k % sub != 0) continue;
+                    double t = a + Schl_PdfParam._start_scale_potion + k * Schl_PdfParam._time_size / sub;
+                    double tick = k % sub == 0 ? 1.5 : 0.8;
+                    if (vert)
+                    {
+                        Line(g, pen, ox + t, oy - tick, ox + t, oy);
+                    }
+                    else
+                    {
+                        Line(g, pen, ox - tick, oy + t, ox, oy + t);
+                    }
+                    if (k % sub != 0)
+                    {
+                        continue;
+                    }
                     string str = ((Schl_PdfParam._start_time + k / sub) % 24).ToString();
                     double sw = g.MeasureString(str, font).Width;
-                    if (vert) g.DrawString(str, font, brush, Mm(ox + t) - sw / 2, Mm(oy - 2));
-                    else g.DrawString(str, font, brush, Mm(ox - 2) - sw, Mm(oy + t) + font.Size * 0.35);
+                    if (vert)
+                    {
+                        g.DrawString(str, font, brush, Mm(ox + t) - sw / 2, Mm(oy - 2));
+                    }
+                    else
+                    {
+                        g.DrawString(str, font, brush, Mm(ox - 2) - sw, Mm(oy + t) + font.Size * 0.35);
+                    }
                 }
             }
         }
@@ -382,34 +529,61 @@ namespace karenda
         //-----------------------------------------------------------------------------
         static void LineArea(XGraphics g, XPen pen, int type, double w, double h, double pitch, double x, double y)
         {
-            if (type < 1 || type > 3 || pitch <= 0) return;
+            if (type < 1 || type > 3 || pitch <= 0)
+            {
+                return;
+            }
             double r = Math.Max(pen.Width, 0.6);
             for (double b = 0; b <= h + 0.001; b += pitch)
             {
-                if (type != 3) Line(g, pen, x, y + b, x + w, y + b);
-                for (double a = 0; type == 3 && a <= w + 0.001; a += pitch)
+                if (type != 3)
                 {
-                    g.DrawEllipse(new XSolidBrush(pen.Color), Mm(x + a) - r, Mm(y + b) - r, r * 2, r * 2);
+                    Line(g, pen, x, y + b, x + w, y + b);
+                }
+                else
+                {
+                    for (double a = 0; a <= w + 0.001; a += pitch)
+                    {
+                        g.DrawEllipse(new XSolidBrush(pen.Color), Mm(x + a) - r, Mm(y + b) - r, r * 2, r * 2);
+                    }
                 }
             }
-            for (double a = 0; type == 2 && a <= w + 0.001; a += pitch) Line(g, pen, x + a, y, x + a, y + h);
+            if (type == 2)
+            {
+                for (double a = 0; a <= w + 0.001; a += pitch)
+                {
+                    Line(g, pen, x + a, y, x + a, y + h);
+                }
+            }
         }
 
+        //-----------------------------------------------------------------------------
+        // ミニカレンダー（m の年月、左上 (x, y) mm）
+        //-----------------------------------------------------------------------------
         static void MiniCal(XGraphics g, int i, DateTime m, int size, double x, double y)
         {
             MiniCalendar.AddMiniCalendar(g, i, m.Year, m.Month, Mm(x), Mm(y), size, true);
         }
 
+        //-----------------------------------------------------------------------------
+        // 線（mm）
+        //-----------------------------------------------------------------------------
         static void Line(XGraphics g, XPen pen, double x1, double y1, double x2, double y2)
         {
             g.DrawLine(pen, Mm(x1), Mm(y1), Mm(x2), Mm(y2));
         }
 
+        //-----------------------------------------------------------------------------
+        // 四角の塗りつぶし（mm）
+        //-----------------------------------------------------------------------------
         static void Rect(XGraphics g, XBrush brush, double x, double y, double w, double h)
         {
             g.DrawRectangle(brush, Mm(x), Mm(y), Mm(w), Mm(h));
         }
 
+        //-----------------------------------------------------------------------------
+        // mm を pt に
+        //-----------------------------------------------------------------------------
         static double Mm(double mm)
         {
             return MiniCalendar.MmToPoint(mm);

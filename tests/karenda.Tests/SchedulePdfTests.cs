@@ -115,7 +115,7 @@ namespace karenda.Tests
         public void RightPagesFollowTheSpreadSettings()
         {
             Set(2026, 6, 3, 2, 0, 10, 1);
-            Func<string> order = () => string.Concat(Schl_GeneratePdf.Pages(Schl_GeneratePdf.Sheets()).Select(p => p.Item1 == null ? "-" : p.Item2 ? "R" + p.Item1.month : "L" + p.Item1.month));
+            Func<string> order = () => string.Concat(Schl_GeneratePdf.Pages(Schl_GeneratePdf.Sheets()).Select(p => p.sheet == null ? "-" : p.odd ? "R" + p.sheet.month : "L" + p.sheet.month));
             Assert.Equal("-L6R7L8", order());
             Schl_PdfParam._exist_odd_page = 0;
             Assert.Equal("-L6-L7-L8", order());
