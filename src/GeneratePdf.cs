@@ -105,7 +105,8 @@ namespace karenda
             string[] r_col = { PdfParam._each_month_taian_color_ary[i], PdfParam._each_month_shakou_color_ary[i], PdfParam._each_month_sensho_color_ary[i],
                 PdfParam._each_month_tomobiki_color_ary[i], PdfParam._each_month_sakimake_color_ary[i], PdfParam._each_month_butumetu_color_ary[i] };
 
-            int first = FirstColumn(year, month, PdfParam._week_start);
+            // 1日が入る列（週の始まりの曜日が0列目）
+            int first = ((int)new DateTime(year, month, 1).DayOfWeek - PdfParam._week_start + 7) % 7;
             int days = DateTime.DaysInMonth(year, month);
             int rows = (first + days + 6) / 7;
             string[][] ev = ReadEvents(year, month, PdfParam._event_set_category_chk_ary);
@@ -120,9 +121,15 @@ namespace karenda
             {
                 string col = PdfParam._each_month_day_back_color_ary[i];
                 int d = n - first + 1;
-                for (int k = 0; d >= 1 && d <= days && k < 4; k++)
+                if (d >= 1 && d <= days)
                 {
-                    if (ev[k * 32 + d] != null && ev[k * 32 + d][5] == "1") { col = ev[k * 32 + d][4]; }
+                    for (int k = 0; k < 4; k++)
+                    {
+                        if (ev[k * 32 + d] != null && ev[k * 32 + d][5] == "1")
+                        {
+                            col = ev[k * 32 + d][4];
+                        }
+                    }
                 }
                 FillCell(g, col, PdfParam._day_back_alpha, bx + cw * (n % 7), by + wh + dh * (n / 7), cw, dh, line == 50);
             }
@@ -153,8 +160,14 @@ namespace karenda
                 for (int k = 0; k < 4; k++)
                 {
                     string[] e = ev[k * 32 + d];
-                    if (e == null) { continue; }
-                    if (e[3] == "1") { col = e[2]; }
+                    if (e == null)
+                    {
+                        continue;
+                    }
+                    if (e[3] == "1")
+                    {
+                        col = e[2];
+                    }
                     DrawMark(g, int.Parse(e[6]), e[7], int.Parse(e[8]), nx, ny, PdfParam._day_char_size);
                     DrawText(g, e[1], PdfParam._event_set_category_font_ary[k], PdfParam._event_set_category_size_ary[k], PdfParam._event_set_category_color_ary[k],
                         PdfParam._event_set_category_alpha_ary[k], cx + MiniCalendar.MmToPoint(PdfParam._event_set_category_x_ary[k]),
@@ -236,20 +249,27 @@ namespace karenda
         internal static double[] PaperSize(string size, string orient, int free_w, int free_h)
         {
             double[] wh;
-            if (size == "A5") { wh = new double[] { 148, 210 }; }
-            else if (size == "A6") { wh = new double[] { 105, 148 }; }
-            else if (size == "postcard") { wh = new double[] { 100, 148 }; }
-            else if (size == "free") { return new double[] { free_w, free_h }; }
-            else { wh = new double[] { 210, 297 }; }
+            if (size == "A5")
+            {
+                wh = new double[] { 148, 210 };
+            }
+            else if (size == "A6")
+            {
+                wh = new double[] { 105, 148 };
+            }
+            else if (size == "postcard")
+            {
+                wh = new double[] { 100, 148 };
+            }
+            else if (size == "free")
+            {
+                return new double[] { free_w, free_h };
+            }
+            else
+            {
+                wh = new double[] { 210, 297 };
+            }
             return (orient == "land") ? new double[] { wh[1], wh[0] } : wh;
-        }
-
-        //-----------------------------------------------------------------------------
-        // 1日が入る列（週の始まりの曜日が0列目）
-        //-----------------------------------------------------------------------------
-        internal static int FirstColumn(int year, int month, int week_start)
-        {
-            return ((int)new DateTime(year, month, 1).DayOfWeek - week_start + 7) % 7;
         }
 
         //-----------------------------------------------------------------------------
@@ -360,8 +380,14 @@ namespace karenda
         internal static void FillCell(XGraphics g, string col, int alpha, double x, double y, double w, double h, bool round)
         {
             XBrush brush = new XSolidBrush(MiniCalendar.StrToColor(col, alpha));
-            if (round) { g.DrawRoundedRectangle(null, brush, x + 0.7, y + 0.7, w - 1.4, h - 1.4, Math.Min(w, h) / 3, Math.Min(w, h) / 3); }
-            else { g.DrawRectangle(brush, x, y, w, h); }
+            if (round)
+            {
+                g.DrawRoundedRectangle(null, brush, x + 0.7, y + 0.7, w - 1.4, h - 1.4, Math.Min(w, h) / 3, Math.Min(w, h) / 3);
+            }
+            else
+            {
+                g.DrawRectangle(brush, x, y, w, h);
+            }
         }
 
         //-----------------------------------------------------------------------------
@@ -390,9 +416,12 @@ namespace karenda
                 for (int c = 0; c < cols; c++)
                 {
                     g.DrawRoundedRectangle(pen, x + cw * c + 0.7, y + 0.7, cw - 1.4, wh - 1.4, Math.Min(cw, wh) / 3, Math.Min(cw, wh) / 3);
-                    for (int n = 0; type == 50 && n < rows; n++)
+                    if (type == 50)
                     {
-                        g.DrawRoundedRectangle(pen, x + cw * c + 0.7, y + wh + dh * n + 0.7, cw - 1.4, dh - 1.4, Math.Min(cw, dh) / 3, Math.Min(cw, dh) / 3);
+                        for (int n = 0; n < rows; n++)
+                        {
+                            g.DrawRoundedRectangle(pen, x + cw * c + 0.7, y + wh + dh * n + 0.7, cw - 1.4, dh - 1.4, Math.Min(cw, dh) / 3, Math.Min(cw, dh) / 3);
+                        }
                     }
                 }
                 return;
@@ -401,18 +430,46 @@ namespace karenda
             bool vert = type == 10 || type == 11 || type == 20 || type == 21 || type == 40 || type == 41;
             bool top_bottom = type == 21 || type == 31 || type == 41;
             bool frame = type >= 10 && type <= 20;
-            if (type == 1 || type == 2) { g.DrawLine(pen, x, y + wh, r, y + wh); }
-            if (type == 2) { g.DrawLine(pen, x, y + wh + d, r, y + wh + d); }
-            for (int n = 0; hori && n < rows; n++) { g.DrawLine(pen, x, y + wh + dh * n, r, y + wh + dh * n); }
-            for (int c = 1; vert && c < cols; c++) { g.DrawLine(pen, x + cw * c, y, x + cw * c, b); }
-            if (top_bottom) { g.DrawLine(pen, x, y, r, y); g.DrawLine(pen, x, b, r, b); }
+            if (type == 1 || type == 2)
+            {
+                g.DrawLine(pen, x, y + wh, r, y + wh);
+            }
+            if (type == 2)
+            {
+                g.DrawLine(pen, x, y + wh + d, r, y + wh + d);
+            }
+            if (hori)
+            {
+                for (int n = 0; n < rows; n++)
+                {
+                    g.DrawLine(pen, x, y + wh + dh * n, r, y + wh + dh * n);
+                }
+            }
+            if (vert)
+            {
+                for (int c = 1; c < cols; c++)
+                {
+                    g.DrawLine(pen, x + cw * c, y, x + cw * c, b);
+                }
+            }
+            if (top_bottom)
+            {
+                g.DrawLine(pen, x, y, r, y);
+                g.DrawLine(pen, x, b, r, b);
+            }
             if (frame)
             {
                 XPen frame_pen = pen.Clone();
-                if (type == 10) { frame_pen.Width = pen.Width * 2; }
+                if (type == 10)
+                {
+                    frame_pen.Width = pen.Width * 2;
+                }
                 g.DrawRectangle(frame_pen, x, y, r - x, b - y);
             }
-            if (type == 11 || type == 13) { g.DrawRectangle(pen, x - d, y - d, r - x + d * 2, b - y + d * 2); }
+            if (type == 11 || type == 13)
+            {
+                g.DrawRectangle(pen, x - d, y - d, r - x + d * 2, b - y + d * 2);
+            }
         }
 
         //-----------------------------------------------------------------------------
