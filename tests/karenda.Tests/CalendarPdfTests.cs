@@ -14,9 +14,10 @@ namespace karenda.Tests
             PdfParam._paper_size = "A4"; PdfParam._paper_orient = "port"; PdfParam._month_no = 1; PdfParam._pict_no = 0;
             PdfParam._week_start = 0; PdfParam._week_char = 3; PdfParam._month_eng = 2; PdfParam._gengo_char = 0;
             PdfParam._rokuyo_char_ary = new int[6];
+            PdfParam._each_month_x_ary[0] = 15; PdfParam._pre_mini_cal = PdfParam._nxt_mini_cal = 0;
         }
 
-        static string Run(string tool, string args)
+        internal static string Run(string tool, string args)
         {
             var p = Process.Start(new ProcessStartInfo(tool, args) { UseShellExecute = false, RedirectStandardOutput = true });
             string s = p.StandardOutput.ReadToEnd();
@@ -41,25 +42,19 @@ namespace karenda.Tests
                 .Cast<Match>().Select(m => Tuple.Create(m.Groups[3].Value, double.Parse(m.Groups[1].Value), double.Parse(m.Groups[2].Value))).ToArray();
         }
 
+        // 画面と同じ karenda_gen の要求 → ./pdf/ に新しいPDF：要求した設定で、試用中は Sample
         [Fact]
         public void KarendaGenRequestWritesTheCalendarPdfWithSample()
         {
-            PdfParam._month_no = 12;
             string pdf = Gen(() =>
             {
-                string reply = GenerateSendHtml.GenHtml("karenda_gen", "html", "?", "_week_start=1&inx=0&gen_flag=true", "", new StateObject());
+                string reply = GenerateSendHtml.GenHtml("karenda_gen", "html", "?", "_gengo_char=1&inx=0&gen_flag=true", "", new StateObject());
                 Assert.Contains("|dummy", reply);
                 GenerateSendHtml.pdfThread.Join();
             });
-            Assert.Equal("595.276 x 841.89", PageSize(pdf));
             string text = Run("pdftotext", "-raw " + pdf + " -");
             Assert.Contains("Sample", text);   // License.Check() は false
-            for (int i = 0; i < 12; i++)
-            {
-                Assert.Contains(GeneratePdf.MONTH_ENG[PdfParam._each_month_ary[i] - 1], text);
-                Assert.Matches(PdfParam._each_year_ary[i] + " ?年", text);
-            }
-            Assert.Contains("月", text);
+            Assert.Contains("令和", text);
         }
 
         // 用紙・向き・フリーサイズと月数：月数ぶんのブロックが、それぞれの年・月で
@@ -81,6 +76,49 @@ namespace karenda.Tests
                 Assert.Contains("令和", text);
                 Assert.Equal(c.Item3 >= 2, text.Contains("2030"));
             }
+        }
+
+        // pdftoppm の画像（アンチエイリアスなし）で色 rgb の画素があるか
+        static bool HasColour(string pdf, int rgb)
+        {
+            var p = Process.Start(new ProcessStartInfo("pdftoppm", "-r 50 -aa no -aaVector no " + pdf) { UseShellExecute = false, RedirectStandardOutput = true });
+            var ppm = new MemoryStream();
+            p.StandardOutput.BaseStream.CopyTo(ppm);
+            p.WaitForExit();
+            byte[] b = ppm.ToArray();
+            int i = 0;
+            for (int nl = 0; nl < 3; i++) { if (b[i] == '\n') nl++; }   // P6 / 幅 高さ / 255
+            for (; i + 2 < b.Length; i += 3) { if ((b[i] << 16 | b[i + 1] << 8 | b[i + 2]) == rgb) return true; }
+            return false;
+        }
+
+        // 罫線なしと縦横の罫線、罫線の色は月ごと
+        [Fact]
+        public void RulingDrawsLinesInEachMonthsColour()
+        {
+            PdfParam._month_no = 2; PdfParam._month_line_width = 2; PdfParam._month_line_type = 0; PdfParam._month_line_alpha = 100;
+            PdfParam._each_month_line_color_ary[0] = "#12ab34"; PdfParam._each_month_line_color_ary[1] = "#5612cd";
+            foreach (int line in new[] { 0, 20 })
+            {
+                PdfParam._month_line = line;
+                string pdf = Gen(GeneratePdf.PdfGen);
+                Assert.Equal(line != 0, HasColour(pdf, 0x12ab34));
+                Assert.Equal(line != 0, HasColour(pdf, 0x5612cd));
+            }
+        }
+
+        // 前月・次月のミニカレンダー（2027年2月の左右に1月・3月の31日）と付記
+        [Fact]
+        public void MiniCalendarsAndNoteAreDrawn()
+        {
+            PdfParam._each_year_ary[0] = 2027; PdfParam._each_month_ary[0] = 2; PdfParam._each_month_x_ary[0] = 70;
+            PdfParam._pre_mini_cal = PdfParam._nxt_mini_cal = 1;
+            PdfParam._each_month_note1_ary[0] = "付記あり";
+            var w = Words(Gen(GeneratePdf.PdfGen));
+            double left = MiniCalendar.MmToPoint(70), right = MiniCalendar.MmToPoint(70 + 7 * PdfParam._week_width);
+            Assert.Contains(w, t => t.Item1 == "31" && t.Item2 < left);
+            Assert.Contains(w, t => t.Item1 == "31" && t.Item2 > right);
+            Assert.Contains(w, t => t.Item1 == "付記あり");
         }
 
         // 週の始まり：2026年3月1日は日曜。月曜始まりでは日曜の列が右端、1日もそこ

@@ -1,6 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace karenda.Tests
@@ -47,21 +47,22 @@ namespace karenda.Tests
             Assert.DoesNotContain("誕生日", cats[0]);
         }
 
+        // 画面から入れた日のイベントは両方のPDFに出て、そのカテゴリの表示を切ると消える
         [Fact]
-        public void PageScriptParsesAndLoadsWithThePanelClosed()
+        public void AnEventShowsInBothPdfsUntilItsCategoryIsHidden()
         {
-            string page = GenerateSendHtml.GenIndex();
-            int from = page.IndexOf("<script type='text/javascript'>") + 31;
-            string js = page.Substring(from, page.IndexOf("</script>") - from);
-            Assert.Contains("function event_config_btn_clk()", js);
-            string file = Path.GetFullPath("page.js");
-            File.WriteAllText(file, "var window = {}, document = { getElementById: function() { return null; } };\n" + js + "\ngenerate_event_table();\n");
-            foreach (string args in new[] { "--check ", "" })
+            PdfParam._month_no = 1; PdfParam._each_year_ary[0] = 2032; PdfParam._each_month_ary[0] = 5;
+            Schl_PdfParam._year = 2032; Schl_PdfParam._month = 5; Schl_PdfParam._months = 1; Schl_PdfParam._sheet_term = 0;
+            Send("karenda_gen", "event_edit_btn_clk", "2032,5,12,2,花見の会,#000000,0,#ffe0e0,0,0,#ff0000,100");
+            foreach (string gen in new[] { "karenda_gen", "schedule_gen" })
             {
-                var p = Process.Start(new ProcessStartInfo("node", args + file) { UseShellExecute = false, RedirectStandardError = true });
-                string err = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                Assert.True(p.ExitCode == 0, err);
+                foreach (string on in new[] { "0", "1" })
+                {
+                    string[] before = Directory.GetFiles("./pdf");
+                    Send(gen, gen == "karenda_gen" ? "_event_set_category_chk_ary" : "_schl_event_set_category_chk_ary", on, "1");
+                    string pdf = Path.GetFullPath(Directory.GetFiles("./pdf").Except(before).Single());
+                    Assert.Equal(on == "1", CalendarPdfTests.Run("pdftotext", pdf + " -").Contains("花見の会"));
+                }
             }
         }
     }

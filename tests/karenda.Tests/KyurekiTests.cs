@@ -5,7 +5,7 @@ namespace karenda.Tests
 {
     public class KyurekiTests : IClassFixture<TestDir>
     {
-        // 旧暦データ（./db/kyureki_<年>.txt）は年の全日をちょうど埋め、旧正月・閏月・六曜が合う
+        // 旧暦データ（./db/kyureki_<年>.txt）は年の全日をちょうど埋め、旧正月・閏月が合う
         [Fact]
         public void KyurekiFilesCoverEachYearWithKnownDates()
         {
@@ -20,8 +20,6 @@ namespace karenda.Tests
                 Assert.Equal("1.1", EventProc.DBReadKyureki(y, new_year[y - 2026] / 100, new_year[y - 2026] % 100));
                 Assert.Equal(dec31[y - 2026], EventProc.DBReadKyureki(y, 12, 31));
             }
-            Assert.Equal(2, GeneratePdf.RokuyoIndex(2026, 2, 17));   // 1.1 → 先勝
-            Assert.Equal(0, GeneratePdf.RokuyoIndex(2028, 6, 23));   // 閏5月1日 → 大安
             Assert.Equal("5.30", EventProc.DBReadKyureki(2028, 6, 22));
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
@@ -8,19 +9,13 @@ using Xunit;
 
 namespace karenda.Tests
 {
-    // Requests go through the real listener on 127.0.0.1:64000 (run the tests inside a network namespace).
-    public class ListenerTests : IClassFixture<TestDir>
+    // Requests go to the started program on 127.0.0.1:64000 (run the tests inside a network namespace).
+    [Collection("program")]
+    public class ListenerTests
     {
-        readonly TestDir dir;
-        static Thread server;
+        readonly string dir;
 
-        public ListenerTests(TestDir dir)
-        {
-            this.dir = dir;
-            if (server != null) return;
-            server = new Thread(AsynchronousSocketListener.StartListening) { IsBackground = true };
-            server.Start();
-        }
+        public ListenerTests(StartedProgram prog) { dir = prog.Dir; }
 
         // Sends raw bytes in pieces and returns (header, body bytes) once the server closes.
         static Tuple<string, byte[]> Ask(params byte[][] pieces)
@@ -47,7 +42,7 @@ namespace karenda.Tests
 
         static Tuple<string, byte[]> Get(string path) => Ask(Encoding.UTF8.GetBytes("GET " + path + " HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n"));
 
-        static string Html(string path)
+        internal static string Html(string path)
         {
             var r = Get(path);
             Assert.StartsWith("HTTP/1.1 200 OK", r.Item1);
@@ -60,17 +55,35 @@ namespace karenda.Tests
         {
             Assert.Contains("</html>", Html("/"));
             Assert.Contains("karenda", Html("/help.html"));
+            string readme = Html("/Readme.html");
+            Assert.Contains("使用許諾契約", readme);
+            Assert.Contains("id=\"kounyu\"", readme);
             Assert.Contains("File not found!", Html("/nothing.html"));
             Assert.Equal("", Html("/import_fsearch.html?mode=0"));
-            File.WriteAllText("import_export/a.txt", "calendar:4.1\n");
+            File.WriteAllText(dir + "/import_export/a.txt", "calendar:4.1\n");
             Assert.Equal("<select id=\"import_fsel\"><option value=\"a___txt\">a.txt</option></select>", Html("/import_fsearch.html?mode=0"));
-            Assert.Contains("GET /import_fsearch.html?mode=0 HTTP/1.1", File.ReadAllText("log/http.log"));
+            Assert.Contains("GET /import_fsearch.html?mode=0 HTTP/1.1", File.ReadAllText(dir + "/log/http.log"));
+        }
+
+        // 設定画面（両方のモード、どの設定欄も開いて送る）。付記は </script> や改行を含んでも画面の値のまま
+        [Fact]
+        public void PageOpensEveryPanelInBothModes()
+        {
+            string note = "</script>\\\n\"";
+            Html("/karenda_gen.html?_each_month_note1_ary=" + Uri.EscapeDataString(note) + "&inx=0&gen_flag=false");
+            File.WriteAllText(dir + "/page.html", Html("/index.html"));
+            var p = Process.Start(new ProcessStartInfo("node", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "page-check.js") + "\" " + dir + "/page.html")
+                { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            string output = p.StandardOutput.ReadToEnd(), err = p.StandardError.ReadToEnd();
+            p.WaitForExit();
+            Assert.True(p.ExitCode == 0, err);
+            Assert.Equal(note + "\n", output);
         }
 
         [Fact]
         public void FilesAreServedAndBrowsedByAbsolutePath()
         {
-            byte[] png = File.ReadAllBytes("img/arrow_d.png");
+            byte[] png = File.ReadAllBytes(dir + "/img/arrow_d.png");
             var r = Get("/img/arrow_d.png");
             Assert.Contains("Content-Type: image/png", r.Item1);
             Assert.Equal(png, r.Item2);
@@ -78,12 +91,12 @@ namespace karenda.Tests
             Assert.Contains("Content-Length: 0\r\n", r.Item1);
             Assert.Empty(r.Item2);
 
-            Directory.CreateDirectory("pics");
-            File.Copy("img/arrow_d.png", "pics/p.png");
-            string pics = dir.Path + "/pics";
+            string pics = dir + "/pics";
+            Directory.CreateDirectory(pics);
+            File.WriteAllBytes(pics + "/p.png", png);
             string list = Html("/get_file_list.html?path=" + Uri.EscapeDataString(pics) + "&no=1&pict_or_qr=pict");
             Assert.Contains("<option value=\"/\" selected>/</option>", list);
-            Assert.Contains("|" + dir.Path + "|" + pics + "|", list);
+            Assert.Contains("|" + dir + "|" + pics + "|", list);
             Assert.Contains("pict_dsp('./" + pics + "/p.png', 'p.png', 16, 1, true)", list);
             // the browser resolves './/tmp/…/p.png' against /index.html to '//tmp/…/p.png'
             Assert.Equal(png, Get("/" + pics + "/p.png").Item2);
@@ -102,7 +115,7 @@ namespace karenda.Tests
                 + "\r\nContent-Length: " + body.Length + "\r\n\r\n");
             var r = Ask(head, body.Take(1000).ToArray(), body.Skip(1000).ToArray());
             Assert.Equal("complete!,./tmp/up.png\r\n", Encoding.UTF8.GetString(r.Item2));
-            Assert.Equal(data, File.ReadAllBytes("tmp/up.png"));
+            Assert.Equal(data, File.ReadAllBytes(dir + "/tmp/up.png"));
         }
     }
 }

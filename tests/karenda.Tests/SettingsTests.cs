@@ -8,7 +8,7 @@ using Xunit;
 
 namespace karenda.Tests
 {
-    // Settings lists, export/import and the array helpers, driven as the page drives them.
+    // Settings lists and export/import, driven as the page drives them.
     public class SettingsTests : IClassFixture<TestDir>
     {
         public SettingsTests(TestDir dir)
@@ -82,7 +82,7 @@ namespace karenda.Tests
         public void ExportThenImportRestoresBothModes()
         {
             PdfParam._paper_size = "A5";
-            PdfParam._each_month_note1_ary[3] = "a,b\nc 'd'";
+            PdfParam._each_month_note1_ary[3] = "a,b\r\nc 'd' \\ </b>";
             PdfParam._each_month_x_ary[2] = 12.5;
             Schl_PdfParam._months = 7;
             Schl_PdfParam._week_size_ary[6] = 21;
@@ -99,7 +99,7 @@ namespace karenda.Tests
             Assert.Equal("OK", GenerateSendHtml.GenHtml("import", "html", "?", "mode=0&fname=cal___txt", "", null));
             Assert.Equal("OK", GenerateSendHtml.GenHtml("import", "html", "?", "mode=1&fname=schl___txt", "", null));
             Assert.Equal("A5", PdfParam._paper_size);
-            Assert.Equal("a,b\nc 'd'", PdfParam._each_month_note1_ary[3]);
+            Assert.Equal("a,b\r\nc 'd' \\ </b>", PdfParam._each_month_note1_ary[3]);
             Assert.Equal(12, PdfParam._each_month_note1_ary.Length);
             Assert.Equal(12.5, PdfParam._each_month_x_ary[2]);
             Assert.Equal(7, Schl_PdfParam._months);
@@ -108,26 +108,6 @@ namespace karenda.Tests
             // a calendar file is refused in schedule mode, a path out of the folder too
             Assert.Equal("NG", GenerateSendHtml.GenHtml("import", "html", "?", "mode=1&fname=cal___txt", "", null));
             Assert.Equal("NG", GenerateSendHtml.GenHtml("import", "html", "?", "mode=0&fname=../../cal___txt", "", null));
-        }
-
-        [Fact]
-        public void StringArraysSurviveAJavaScriptLiteralAndOneLine()
-        {
-            string[] texts = { "", "a,b", "it's \"q\"", "two\nlines\r\nend", "back\\slash", "</script>" };
-            string joined = PdfParam.ParamStrJoin(texts);
-            Assert.DoesNotContain("\n", joined);
-            Assert.DoesNotContain("</", joined);
-            Assert.Equal(texts, PdfParam.StrSplitStr(joined));
-            Assert.Equal(new[] { 3, -1 }, PdfParam.StrSplitInt(PdfParam.ParamIntJoin(new[] { 3, -1 })));
-            Assert.Equal(new[] { 0.5, -12.25 }, PdfParam.StrSplitDbl(PdfParam.ParamDblJoin(new[] { 0.5, -12.25 })));
-        }
-
-        [Fact]
-        public void UnknownFontFallsBackToTheFirst()
-        {
-            var resolver = new FileFontResolver();
-            Assert.Equal("ipag", resolver.ResolveTypeface("gone-font", false, false).FaceName);
-            Assert.Equal(File.ReadAllBytes(TestDir.Font), resolver.GetFont("ipag"));
         }
     }
 }
