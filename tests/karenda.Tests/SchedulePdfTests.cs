@@ -110,17 +110,26 @@ namespace karenda.Tests
             }
         }
 
-        // ページ順：1ページ目は空白、右ページにも表示 / 右ページを空白にする、見開きは右ページを必ず使う
+        // PDFのページ順：1ページ目は空白、右ページにも表示 / 右ページを空白にする、見開きは右ページを必ず使う（月の文字は左ページ）
         [Fact]
         public void RightPagesFollowTheSpreadSettings()
         {
             Set(2026, 6, 3, 2, 0, 10, 1);
-            Func<string> order = () => string.Concat(Schl_GeneratePdf.Pages(Schl_GeneratePdf.Sheets()).Select(p => p.sheet == null ? "-" : p.odd ? "R" + p.sheet.month : "L" + p.sheet.month));
-            Assert.Equal("-L6R7L8", order());
+            Schl_PdfParam._month_eng = 2;
+            Func<string> order = () =>
+            {
+                string[] before = Directory.GetFiles("./pdf");
+                Schl_GeneratePdf.PdfGen();
+                string pdf = Path.GetFullPath(Directory.GetFiles("./pdf").Except(before).Single());
+                int pages = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount;
+                return string.Join(",", Enumerable.Range(1, pages).Select(n => PdfText(pdf, n).Replace("Sample", "").Trim())
+                    .Select(t => t == "" ? "-" : new[] { "June", "July", "August" }.FirstOrDefault(t.Contains) ?? "R"));
+            };
+            Assert.Equal("-,June,July,August", order());
             Schl_PdfParam._exist_odd_page = 0;
-            Assert.Equal("-L6-L7-L8", order());
+            Assert.Equal("-,June,-,July,-,August", order());
             Schl_PdfParam._layout2 = 20;   // 設定の読み出しで右ページ空白のままでも見開きは右ページを使う
-            Assert.Equal("-L6R6L7R7L8R8", order());
+            Assert.Equal("-,June,R,July,R,August,R", order());
         }
     }
 }
