@@ -26,7 +26,7 @@ namespace karenda.Tests
         }
 
         // PdfGen が ./pdf/ に新しく置いたファイル
-        static string Gen(Action gen)
+        internal static string Gen(Action gen)
         {
             string[] before = Directory.GetFiles("./pdf");
             gen();

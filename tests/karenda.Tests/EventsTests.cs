@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Xunit;
 
@@ -58,9 +57,7 @@ namespace karenda.Tests
             {
                 foreach (string on in new[] { "0", "1" })
                 {
-                    string[] before = Directory.GetFiles("./pdf");
-                    Send(gen, gen == "karenda_gen" ? "_event_set_category_chk_ary" : "_schl_event_set_category_chk_ary", on, "1");
-                    string pdf = Path.GetFullPath(Directory.GetFiles("./pdf").Except(before).Single());
+                    string pdf = CalendarPdfTests.Gen(() => Send(gen, gen == "karenda_gen" ? "_event_set_category_chk_ary" : "_schl_event_set_category_chk_ary", on, "1"));
                     Assert.Equal(on == "1", CalendarPdfTests.Run("pdftotext", pdf + " -").Contains("花見の会"));
                 }
             }

@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using Xunit;
 using Sheet = karenda.Schl_GeneratePdf.Sheet;
@@ -17,10 +15,7 @@ namespace karenda.Tests
 
         static string PdfText(string pdf, int page)
         {
-            var p = Process.Start(new ProcessStartInfo("pdftotext", "-f " + page + " -l " + page + " -raw " + pdf + " -") { UseShellExecute = false, RedirectStandardOutput = true });
-            string s = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return s.Trim();
+            return CalendarPdfTests.Run("pdftotext", "-f " + page + " -l " + page + " -raw " + pdf + " -").Trim();
         }
 
         // 画面と同じ schedule_gen の要求 → ./pdf/ に新しいPDF：1ページ目は空白、1週間ごとのページ、試用中は全ページに Sample
@@ -29,12 +24,13 @@ namespace karenda.Tests
         {
             Set(2026, 4, 1, 0, 0, 10, 1);
             Schl_PdfParam._month_eng = 1;
-            string[] before = Directory.GetFiles("./pdf");
-            string reply = GenerateSendHtml.GenHtml("schedule_gen", "html", "?", "_schl_month=5&inx=0&gen_flag=true", "", new StateObject());
-            Assert.Contains("schl_pdf,", reply);
-            Assert.Contains("|dummy", reply);
-            GenerateSendHtml.pdfThread.Join();
-            string pdf = Path.GetFullPath(Directory.GetFiles("./pdf").Except(before).Single());
+            string pdf = CalendarPdfTests.Gen(() =>
+            {
+                string reply = GenerateSendHtml.GenHtml("schedule_gen", "html", "?", "_schl_month=5&inx=0&gen_flag=true", "", new StateObject());
+                Assert.Contains("schl_pdf,", reply);
+                Assert.Contains("|dummy", reply);
+                GenerateSendHtml.pdfThread.Join();
+            });
 
             Assert.Equal(6, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);   // 空白 + 4/27〜5/31 の5週
             Assert.Equal("Sample", PdfText(pdf, 1));
@@ -118,9 +114,7 @@ namespace karenda.Tests
             Schl_PdfParam._month_eng = 2;
             Func<string> order = () =>
             {
-                string[] before = Directory.GetFiles("./pdf");
-                Schl_GeneratePdf.PdfGen();
-                string pdf = Path.GetFullPath(Directory.GetFiles("./pdf").Except(before).Single());
+                string pdf = CalendarPdfTests.Gen(Schl_GeneratePdf.PdfGen);
                 int pages = PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount;
                 return string.Join(",", Enumerable.Range(1, pages).Select(n => PdfText(pdf, n).Replace("Sample", "").Trim())
                     .Select(t => t == "" ? "-" : new[] { "June", "July", "August" }.FirstOrDefault(t.Contains) ?? "R"));
