@@ -277,7 +277,7 @@ namespace karenda
                     {
                         while (reader.Read())
                         {
-                            PdfParam._set_option_ary_str = PdfParam._set_option_ary_str + "<option value=\"" + reader["_set_id"] + "\">" + reader["_set_name"] + "</option>";
+                            PdfParam._set_option_ary_str = PdfParam._set_option_ary_str + "<option value=\"" + reader["_set_id"] + "\">" + System.Net.WebUtility.HtmlEncode(reader["_set_name"].ToString()) + "</option>";
                         }
                     }
                 }
@@ -751,7 +751,7 @@ namespace karenda
                             while (reader.Read())
                             {
                                 long largest_id = long.Parse(reader["_set_id"].ToString());
-                                if (id < largest_id)
+                                if (id <= largest_id)
                                 {
                                     id = largest_id + 1;
                                 }
@@ -768,6 +768,8 @@ namespace karenda
                 cn.Open();
                 using (var cmd = new SQLiteCommand(cn))
                 {
+                    var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     cmd.CommandText =
                         "INSERT INTO config ( " +
                         " _set_id, " +
@@ -1193,6 +1195,7 @@ namespace karenda
                         string.Format(" {0} ,", PdfParam._rokuyo_char_x) +
                         string.Format(" {0} ", PdfParam._rokuyo_char_y) +
                         ")";
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
                     cmd.Parameters.AddWithValue("@_set_name", _set_name ?? "");
                     cmd.Parameters.AddWithValue("@_paper_size", PdfParam._paper_size ?? "");
@@ -1414,6 +1417,8 @@ namespace karenda
                 cn.Open();
                 using (var cmd = new SQLiteCommand(cn))
                 {
+                    var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     cmd.CommandText =
                         "UPDATE config SET " +
                         "_set_name = @_set_name ," +
@@ -1629,6 +1634,7 @@ namespace karenda
                         string.Format("_rokuyo_char_y = {0} ", PdfParam._rokuyo_char_y) +
 
                         string.Format("WHERE _set_id = {0}", update_id);
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
                     cmd.Parameters.AddWithValue("@_set_name", update_name ?? "");
                     cmd.Parameters.AddWithValue("@_paper_size", PdfParam._paper_size ?? "");
