@@ -411,7 +411,7 @@ namespace karenda
                 {
                     DBUpdate(strArgData);
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { GeneratePdf.Log("行事の一括設定に失敗しました。(EventProc " + strArgData + ") " + ex.Message); }
             }
         }
 
@@ -451,7 +451,7 @@ namespace karenda
                         {
                             DBUpdate(strArgData);
                         }
-                        catch (Exception ex) { }
+                        catch (Exception ex) { GeneratePdf.Log("行事の一括設定に失敗しました。(EventProc " + strArgData + ") " + ex.Message); }
                     }
                 }
                 else
@@ -482,7 +482,7 @@ namespace karenda
                             {
                                 DBUpdate(strArgData);
                             }
-                            catch (Exception ex) { }
+                            catch (Exception ex) { GeneratePdf.Log("行事の一括設定に失敗しました。(EventProc " + strArgData + ") " + ex.Message); }
                         }
                     }
                 }
