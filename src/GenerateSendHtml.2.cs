@@ -36,7 +36,6 @@ namespace karenda
                 return str;
             }
 
-            arg = WebUtility.UrlDecode(arg);
             arg = arg.Replace("___", "-");
             var tmp_str_ary = arg.Split('&');
 
@@ -48,8 +47,12 @@ namespace karenda
             foreach (var s1 in tmp_str_ary)
             {
                 var s2 = s1.Split('=');
-                var item = s2[0];
-                var value = s2[1];
+                if (s2.Length < 2)
+                {
+                    s2 = new string[] { s2[0], "" };
+                }
+                var item = WebUtility.UrlDecode(s2[0]);
+                var value = WebUtility.UrlDecode(s2[1]);
 
                 if (item == "inx")
                 {
@@ -2342,8 +2345,9 @@ namespace karenda
                     {
                         EventProc.DBUpdate(get_value);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        GeneratePdf.Log("行事の登録に失敗しました。(GenerateSendHtml " + get_value + ") " + ex.Message);
                     }
 
                     //月
