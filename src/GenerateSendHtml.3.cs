@@ -40,7 +40,6 @@ namespace karenda
 
             }
 
-            arg = WebUtility.UrlDecode(arg);
             arg = arg.Replace("___", "-");
             string[] argary = arg.Split('&');
             string argstr = "";
@@ -50,6 +49,14 @@ namespace karenda
             foreach (string oneChr in argary)
             {
                 string[] valary = oneChr.Split('=');
+                if (valary.Length < 2)
+                {
+                    valary = new string[] { valary[0], "" };
+                }
+                for (int k = 0; k < valary.Length; k++)
+                {
+                    valary[k] = WebUtility.UrlDecode(valary[k]);
+                }
 
                 if (valary[0] == "inx")
                 {
@@ -1150,11 +1157,11 @@ namespace karenda
             }
             else if (argstr == "_schl_each_page_note1_x_ary")
             {
-                Schl_PdfParam._each_page_note1_x_ary[short.Parse(inxstr)] = double.Parse(pictstr);
+                try { Schl_PdfParam._each_page_note1_x_ary[short.Parse(inxstr)] = double.Parse(pictstr); } catch (Exception) { }
             }
             else if (argstr == "_schl_each_page_note1_y_ary")
             {
-                Schl_PdfParam._each_page_note1_y_ary[short.Parse(inxstr)] = double.Parse(pictstr);
+                try { Schl_PdfParam._each_page_note1_y_ary[short.Parse(inxstr)] = double.Parse(pictstr); } catch (Exception) { }
             }
             else if (argstr == "_schl_each_page_note2_ary")
             {
@@ -1166,11 +1173,11 @@ namespace karenda
             }
             else if (argstr == "_schl_each_page_note2_x_ary")
             {
-                Schl_PdfParam._each_page_note2_x_ary[short.Parse(inxstr)] = double.Parse(pictstr);
+                try { Schl_PdfParam._each_page_note2_x_ary[short.Parse(inxstr)] = double.Parse(pictstr); } catch (Exception) { }
             }
             else if (argstr == "_schl_each_page_note2_y_ary")
             {
-                Schl_PdfParam._each_page_note2_y_ary[short.Parse(inxstr)] = double.Parse(pictstr);
+                try { Schl_PdfParam._each_page_note2_y_ary[short.Parse(inxstr)] = double.Parse(pictstr); } catch (Exception) { }
             }
     
             else if (argstr == "_each_page_scale_line_color_ary")
@@ -1508,7 +1515,7 @@ namespace karenda
                     {
                         EventProc.DBUpdate(pictstr);
                     }
-                    catch (Exception) { }
+                    catch (Exception ex) { GeneratePdf.Log("行事の登録に失敗しました。(GenerateSendHtml " + pictstr + ") " + ex.Message); }
 
                     try
                     {
