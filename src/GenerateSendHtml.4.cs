@@ -30,23 +30,36 @@ namespace karenda
             { 
                 try
                 { 
-                    FileStream fp = new FileStream( pathFn + "." + ext, FileMode.Open, FileAccess.Read );
-                    sz = (int)(fp.Length);
-                    state.sndBuff = new byte[sz]; 
-                    int length;
-                    int count = sz;
-                    int index = 0;
-                    while (count > 0)
+                    using (FileStream fp = new FileStream( pathFn + "." + ext, FileMode.Open, FileAccess.Read ))
                     {
-                        length = fp.Read(state.sndBuff, index, Math.Min(1024, count));
-                        index += length;
-                        count -= length;
+                        sz = (int)(fp.Length);
+                        state.sndBuff = new byte[sz]; 
+                        int length;
+                        int count = sz;
+                        int index = 0;
+                        while (count > 0)
+                        {
+                            length = fp.Read(state.sndBuff, index, Math.Min(1024, count));
+                            index += length;
+                            count -= length;
+                        }
+                        fp.Close();
                     }
-                    fp.Close();
                 }
                 catch( Exception )
                 {
+                    sz = 0;
+                    state.sndBuff = new byte[0];
+                    return ("HTTP/1.1 500 Internal Server Error\r\n" +
+                            "Content-Length: 0\r\n" +
+                            "\r\n");
                 }
+            }
+            else
+            {
+                return ("HTTP/1.1 404 Not Found\r\n" +
+                        "Content-Length: 0\r\n" +
+                        "\r\n");
             }
 
             if (ext.ToLower() == "png")
@@ -72,13 +85,12 @@ namespace karenda
             String content = String.Empty;
             string head;
 
-            arg = System.Net.WebUtility.UrlDecode(arg);
             String[] strs = arg.Split('&');
             String pth = strs[0];
             String wd = strs[1];
             String mode = strs[2];
 
-            String s1 = pth.Split('=')[1];
+            String s1 = System.Net.WebUtility.UrlDecode(pth.Split('=')[1]);
             String s2 = wd.Split('=')[1];
             String sw = mode.Split('=')[1];
 
@@ -105,8 +117,8 @@ namespace karenda
 
             foreach (String d in Directory.GetDirectories(cur))
             {
-                string dd = Path.GetFileName(d);
-                string sd = d.Replace(@"\", @"\\");
+                string dd = System.Net.WebUtility.HtmlEncode(Path.GetFileName(d));
+                string sd = JsArg(d).Replace("%", "%25");
                 content += "<a href=" + "\"javascript:get_file_list('" + sd + "', " + s2 + ", '" + sw + "')\">" + dd + "</a><br>";
             }
 
@@ -131,9 +143,9 @@ namespace karenda
                     string cc = cur.Replace(@"\", @"/");
                     cc = cc.Replace(":", "__drv");
                     if (sw == "pict")
-                        content += "<button onclick=\"pict_dsp('./" + cc + "/" + f1 + "', '" + f1 + "', " + iwidth.ToString() + ", " + s2 + ", true)\">" + f1 + "</button><br>";
+                        content += "<button onclick=\"pict_dsp('./" + JsArg(cc + "/" + f1) + "', '" + JsArg(f1) + "', " + iwidth.ToString() + ", " + s2 + ", true)\">" + System.Net.WebUtility.HtmlEncode(f1) + "</button><br>";
                     else if (sw == "qr")
-                        content += "<button onclick=\"qr_emb_dsp('./" + cc + "/" + f1 + "', '" + f1 + "', " + iwidth.ToString() + ", " + s2 + ", true)\">" + f1 + "</button><br>";
+                        content += "<button onclick=\"qr_emb_dsp('./" + JsArg(cc + "/" + f1) + "', '" + JsArg(f1) + "', " + iwidth.ToString() + ", " + s2 + ", true)\">" + System.Net.WebUtility.HtmlEncode(f1) + "</button><br>";
                 }
             }
 
@@ -181,8 +193,9 @@ namespace karenda
             foreach (String f in files)
             {
                 String[] lines = System.IO.File.ReadAllLines(f);
-                if ((mode == 0 && lines[0] == "calendar:4.1")
-                    || (mode == 1 && lines[0] == "schedule:4.1"))
+                if (lines.Length > 0
+                    && ((mode == 0 && lines[0] == "calendar:4.1")
+                    || (mode == 1 && lines[0] == "schedule:4.1")))
                 {
                     string ftl = System.IO.Path.GetFileName(f);
                     string fx = ftl.Replace(".", "___");
@@ -195,6 +208,15 @@ namespace karenda
             }
 
             return (opt);
+        }
+
+        //-------------------------------------
+        // JavaScript の引数（'…'）にする。HTML の属性に入れるのでエスケープもする
+        //-------------------------------------
+        private static string JsArg(string s)
+        {
+            s = s.Replace(@"\", @"\\").Replace("'", @"\'").Replace("\r", @"\r").Replace("\n", @"\n");
+            return System.Net.WebUtility.HtmlEncode(s);
         }
 
     }
