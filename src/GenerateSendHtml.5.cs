@@ -6,12 +6,11 @@ namespace karenda
     {
         public static string Import(string arg)
         {
-            arg = System.Net.WebUtility.UrlDecode(arg);
             string[] ArgSplits = arg.Split('&');
             string     var_sheet = ArgSplits[0];
             string     file_name = ArgSplits[1];
             int mode = (short)Int16.Parse(var_sheet.Split('=')[1]);
-            string impfile = (file_name.Split('='))[1];
+            string impfile = System.Net.WebUtility.UrlDecode((file_name.Split('='))[1]);
             impfile = impfile.Replace("___", ".");
             string impfile_full_path = PdfParam._import_export_folder + impfile;
             if (!IsInsideFolder(PdfParam._import_export_folder, impfile_full_path))
@@ -223,6 +222,7 @@ namespace karenda
                 }
                 catch (Exception)
                 {
+                    return "NG";
                 }
             }
             else if (mode == 1)
@@ -484,6 +484,7 @@ namespace karenda
                 }
                 catch (Exception)
                 {
+                    return "NG";
                 }
             }
             return "OK";
