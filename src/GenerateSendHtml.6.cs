@@ -10,15 +10,13 @@ namespace karenda
         public static String Export(String arg)
         {
 
-            arg = WebUtility.UrlDecode(arg);
-
             String[] ary1 = arg.Split('&');
             String arg_prog_kind = ary1[0];
             String arg_file_name = ary1[1];
             String[] ary2 = arg_prog_kind.Split('=');
             Int16 prog_kind = Int16.Parse(ary2[1]);
             String[] ary3 = arg_file_name.Split('=');
-            String file_name = ary3[1];
+            String file_name = WebUtility.UrlDecode(ary3[1]);
             file_name = file_name.Replace("___", ".");
             String s = "";
             if (prog_kind == 0)
@@ -436,8 +434,9 @@ namespace karenda
                     File.WriteAllText(export_path, s, System.Text.Encoding.UTF8);
                 }
             }
-            catch (IOException)
+            catch (IOException e)
             {
+                return e.Message;
             }
             return "OK";
         }
