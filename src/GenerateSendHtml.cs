@@ -115,7 +115,7 @@ namespace karenda {
                 utf8 = System.Text.Encoding.Convert(System.Text.Encoding.Unicode, System.Text.Encoding.UTF8, utf16);
 
                 send_content =
-                    "HTTP/1.1 200 OK\r\n" +
+                    "HTTP/1.1 404 Not Found\r\n" +
                     "Content-Length: " + utf8.Length.ToString() + "\r\n" +
                     "Content-Type: text/html\r\n" +
                     "\r\n" +
@@ -165,6 +165,7 @@ namespace karenda {
                             if (Header.IndexOf(str1) > 0) {
                                 int s = Header.IndexOf(str1) + str1.Length;
                                 int e = Header.IndexOf(";", s);
+                                if (e < 0) e = Header.Length;
                                 string keyname = Header.Substring(s, e - s).Trim(new char[] { ' ', '"', '\'' });
                             }
 
@@ -172,10 +173,13 @@ namespace karenda {
                             if (Header.IndexOf(str1) > 0) {
                                 int s = Header.IndexOf(str1) + str1.Length;
                                 int e = Header.IndexOf("\r\n", s);
+                                if (e < 0) e = Header.Length;
                                 filename = Header.Substring(s, e - s).Trim(new char[] { ' ', '"', '\'' });
                             }
                         }
                     }
+                    if (Hend < 0)
+                        break;
                     int rstart = Hend + endCode.Length;
                     int rend = receiveContent.IndexOf(boundaryname, rstart);
                     if (rend < 0)

@@ -58,7 +58,9 @@ namespace karenda.Tests
             string readme = Html("/Readme.html");
             Assert.Contains("使用許諾契約", readme);
             Assert.Contains("id=\"kounyu\"", readme);
-            Assert.Contains("File not found!", Html("/nothing.html"));
+            var missing = Get("/nothing.html");
+            Assert.StartsWith("HTTP/1.1 404 Not Found", missing.Item1);
+            Assert.Contains("File not found!", Encoding.UTF8.GetString(missing.Item2));
             Assert.Equal("", Html("/import_fsearch.html?mode=0"));
             File.WriteAllText(dir + "/import_export/a.txt", "calendar:4.1\n");
             Assert.Equal("<select id=\"import_fsel\"><option value=\"a___txt\">a.txt</option></select>", Html("/import_fsearch.html?mode=0"));
