@@ -883,7 +883,7 @@ namespace karenda
 "          }\r\n" +
 "          gen_cal_req.open( 'GET', 'import.html' + " +
 "          '?mode=' + _mode + \r\n" +
-"          '&fn=' + import_fsel.value + \r\n" +
+"          '&fn=' + encodeURIComponent( import_fsel.value ) + \r\n" +
 "          '', true );\r\n" +
 "          gen_cal_req.send(null);\r\n" +
 "      } // -- import_exe\r\n" +
@@ -956,7 +956,7 @@ namespace karenda
 "          }\r\n" +
 "          gen_cal_req.open( 'GET', 'export.html' + " +
 "          '?mode=' + _mode + \r\n" +
-"          '&fn=' + export_file_name_txt.value + \r\n" +
+"          '&fn=' + encodeURIComponent( export_file_name_txt.value ) + \r\n" +
 "          '', true );\r\n" +
 "          gen_cal_req.send(null);\r\n" +
 "      } // -- export_exe\r\n" +
