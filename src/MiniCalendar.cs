@@ -285,7 +285,11 @@ namespace karenda
                                             if (day_bcol_Flag == 1 && title_fixed != "") { myDayColor = StrToColor(day_bcol, PdfParam._day_back_alpha); if (schl_flag) { myDayColor = StrToColor(day_bcol, Schl_PdfParam._day_back_alpha); } }
                                         }
                                     }
-                                    catch (Exception) {
+                                    catch (Exception ex) {
+                                        // 行事を登録していない月はテーブルがない（SQLiteException）
+                                        if (!(ex is System.Threading.ThreadAbortException) && !(ex is System.Data.SQLite.SQLiteException)) {
+                                            GeneratePdf.Log("行事データの日にち色の取得に失敗しました。(MiniCalendar) " + ex.Message);
+                                        }
                                     }
                                 }
                             }
@@ -393,6 +397,7 @@ namespace karenda
                                                         double res_ratio = (double)(font_size / 72.0 * 200.0);
                                                         System.Drawing.Bitmap res_bmp = new System.Drawing.Bitmap(
                                                             bmp, new System.Drawing.Size((int)(res_ratio * 1), (int)(res_ratio * 1)));
+                                                        bmp.Dispose();
 
                                                         for (int h = 0; h < res_bmp.Width; h++) {
                                                             for (int w = 0; w < res_bmp.Height; w++) {
@@ -412,6 +417,7 @@ namespace karenda
 
                                                         string resizepath = "./tmp/resize_mark_mini_" + month.ToString() + "_" + day_str + ".png";
                                                         res_bmp.Save(resizepath, System.Drawing.Imaging.ImageFormat.Png);
+                                                        res_bmp.Dispose();
 
                                                         using (XImage xImage = XImage.FromFile(resizepath)) {
                                                             double draw_x = pos_x + offset_x - (font_size * 0.2);
@@ -428,7 +434,11 @@ namespace karenda
                                         }
 
                                     }
-                                    catch (Exception) {
+                                    catch (Exception ex) {
+                                        // 行事を登録していない月はテーブルがない（SQLiteException）
+                                        if (!(ex is System.Threading.ThreadAbortException) && !(ex is System.Data.SQLite.SQLiteException)) {
+                                            GeneratePdf.Log("行事マークの描画に失敗しました。(MiniCalendar) " + ex.Message);
+                                        }
                                     }
                                 }
                             }
