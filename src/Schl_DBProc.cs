@@ -296,7 +296,7 @@ namespace karenda {
 
                     using (SQLiteDataReader reader = command.ExecuteReader()) {
                         while (reader.Read()) {
-                            Schl_PdfParam._set_option_ary_str += "<option value=\"" + reader["_set_id"]?.ToString() + "\">" + reader["_set_name"]?.ToString() + "</option>";
+                            Schl_PdfParam._set_option_ary_str += "<option value=\"" + reader["_set_id"]?.ToString() + "\">" + System.Net.WebUtility.HtmlEncode(reader["_set_name"]?.ToString()) + "</option>";
                         }
                     }
                 }
@@ -765,7 +765,7 @@ namespace karenda {
                         try {
                             while (reader.Read()) {
                                 long long_tmp = long.Parse(reader["_set_id"].ToString());
-                                if (new_set_id < long_tmp) {
+                                if (new_set_id <= long_tmp) {
                                     new_set_id = long_tmp + 1;
                                 }
                                 break;
@@ -775,6 +775,8 @@ namespace karenda {
                         }
                     }
 
+                    System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     command.CommandText = @"INSERT INTO schl_config (
                         _set_id,
                         _set_name,
@@ -1235,6 +1237,7 @@ namespace karenda {
                     + string.Format(" {0} ,", Schl_PdfParam._rokuyo_char_x)
                     + string.Format(" {0} ", Schl_PdfParam._rokuyo_char_y)
                     + ")";
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
                     command.Parameters.AddWithValue("@set_name", _set_name ?? "");
                     command.Parameters.AddWithValue("@note1_ary", _each_page_note1_ary_str ?? "");
@@ -1402,6 +1405,8 @@ namespace karenda {
                 conn.Open();
 
                 using (SQLiteCommand command = new SQLiteCommand(conn)) {
+                    System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                    System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
                     command.CommandText = "UPDATE schl_config SET "
                     + "_set_name = @set_name, "
                     + string.Format("_paper_free_hori = {0}, ", Schl_PdfParam._paper_free_hori)
@@ -1631,6 +1636,7 @@ namespace karenda {
                     + string.Format("_rokuyo_char_x = {0}, ", Schl_PdfParam._rokuyo_char_x)
                     + string.Format("_rokuyo_char_y = {0} ", Schl_PdfParam._rokuyo_char_y)
                     + string.Format("WHERE _set_id = {0}", update_id);
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 
                     command.Parameters.AddWithValue("@set_name", update_name ?? "");
                     command.Parameters.AddWithValue("@note1_ary", _each_page_note1_ary_str ?? "");
