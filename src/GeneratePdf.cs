@@ -520,8 +520,12 @@ namespace karenda
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                if (!(e is System.Threading.ThreadAbortException))
+                {
+                    Log("行事マークの描画に失敗しました。(GeneratePdf) " + e.Message);
+                }
             }
         }
 
