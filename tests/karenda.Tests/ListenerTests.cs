@@ -90,6 +90,7 @@ namespace karenda.Tests
             Assert.Contains("Content-Type: image/png", r.Item1);
             Assert.Equal(png, r.Item2);
             r = Get("/img/none.png");
+            Assert.StartsWith("HTTP/1.1 404 Not Found", r.Item1);
             Assert.Contains("Content-Length: 0\r\n", r.Item1);
             Assert.Empty(r.Item2);
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using System.Threading;
 using Xunit;
 
 namespace karenda.Tests
@@ -50,10 +49,9 @@ namespace karenda.Tests
             Func<string> opts = () => cal ? PdfParam._set_option_ary_str : Schl_PdfParam._set_option_ary_str;
 
             Set(page, week_id, "2");
-            Set(page, note_id, "first line\nit's, \"quoted\"");
+            Set(page, note_id, "first line\nit's, \"quoted\" & a=b");
             Assert.StartsWith((cal ? "cldr" : "schl") + "_setting_add", Set(page, "setting_add", "A"));
             long a = IdOf(opts(), "A");
-            Thread.Sleep(1100);     // DBAdd takes its id from the clock's seconds
             Set(page, week_id, "5");
             Set(page, note_id, "other");
             Set(page, "setting_add", "B");
@@ -61,7 +59,7 @@ namespace karenda.Tests
 
             Assert.Contains("setting_read", Set(page, "setting_read", a.ToString()));
             Assert.Equal(2, week());
-            Assert.Equal("first line\nit’s、 \"quoted\"", note());
+            Assert.Equal("first line\nit’s、 \"quoted\" & a=b", note());
 
             long b = IdOf(opts(), "B");
             Set(page, "setting_up_dwn", b + ",up");
@@ -88,6 +86,7 @@ namespace karenda.Tests
             Schl_PdfParam._week_size_ary[6] = 21;
             Assert.Equal("OK", GenerateSendHtml.GenHtml("export", "html", "?", "mode=0&fname=cal___txt", "", null));
             Assert.Equal("OK", GenerateSendHtml.GenHtml("export", "html", "?", "mode=1&fname=schl___txt", "", null));
+            File.WriteAllText(PdfParam._import_export_folder + "empty.txt", "");
             Assert.Equal("<select id=\"import_fsel\"><option value=\"cal___txt\">cal.txt</option></select>",
                 GenerateSendHtml.GenHtml("import_fsearch", "html", "?", "mode=0", "", null));
 
