@@ -1845,9 +1845,9 @@ namespace karenda
                         get_value = drv_tmp + ":" + get_value;
                     }
 
-                    var gentxt_fn_ext_wk = Path.GetDirectoryName(get_value).Replace("\\", "/");
-                    gentxt_fn_ext_wk = gentxt_fn_ext_wk.Replace(":", "__drv");
-                    PdfParam._pict_file_dir_ary[short.Parse(get_inx)] = gentxt_fn_ext_wk;
+                    var pict_dir = Path.GetDirectoryName(get_value).Replace("\\", "/");
+                    pict_dir = pict_dir.Replace(":", "__drv");
+                    PdfParam._pict_file_dir_ary[short.Parse(get_inx)] = pict_dir;
 
                     //ファイル名のみを保持
                     //Get the end of the file name.
@@ -2321,9 +2321,9 @@ namespace karenda
 
                     var target_year = short.Parse(btn_org_str_ary[0]);
                     var target_month = short.Parse(btn_org_str_ary[1]);
-                    var reg_flag = short.Parse(btn_org_str_ary[3]);
+                    var category = short.Parse(btn_org_str_ary[3]);
 
-                    EventProc.Create(target_year, target_month, reg_flag);
+                    EventProc.Create(target_year, target_month, category);
                 }
                 catch (Exception)
                 {
@@ -2338,7 +2338,7 @@ namespace karenda
 
                     var target_year = short.Parse(btn_org_str_ary[0]);
                     var target_month = short.Parse(btn_org_str_ary[1]);
-                    var reg_flag = short.Parse(btn_org_str_ary[3]);
+                    var category = short.Parse(btn_org_str_ary[3]);
 
                     //Enevt登録_PDF反映
                     try
@@ -2401,12 +2401,12 @@ namespace karenda
                     var btn_org_str_ary = get_value.Split(',');
                     var target_year = short.Parse(btn_org_str_ary[0]);
                     var target_month = short.Parse(btn_org_str_ary[1]);
-                    var reg_flag = short.Parse(btn_org_str_ary[2]);
+                    var category = short.Parse(btn_org_str_ary[2]);
 
                     //イベント登録_data 削除
                     try
                     {
-                        EventProc.DBDelete(target_year, target_month, reg_flag);
+                        EventProc.DBDelete(target_year, target_month, category);
                     }
                     catch (Exception)
                     {
@@ -2463,9 +2463,9 @@ namespace karenda
                 {
                     var tmp_event_input_btn_str_ary = get_value.Split(',');
                     var tmp_inx_str_ary = get_inx.Split(',');
-                    //第0,1引数：年,月
+                    //第0,1引数：年,カテゴリ
                     var tmp_event_table_year = short.Parse(tmp_event_input_btn_str_ary[0]);
-                    var tmp_event_table_month = short.Parse(tmp_event_input_btn_str_ary[1]);
+                    var tmp_event_table_category = short.Parse(tmp_event_input_btn_str_ary[1]);
                     //第2,3引数:
                     PdfParam._event_day_set_day_txt = tmp_event_input_btn_str_ary[2];
                     PdfParam._event_day_set_week_txt = tmp_event_input_btn_str_ary[3];
@@ -2480,7 +2480,7 @@ namespace karenda
                     //イベントを登録_data 更新
                     try
                     {
-                        EventProc.EventSchSet(tmp_event_table_year, tmp_event_table_month);
+                        EventProc.EventSchSet(tmp_event_table_year, tmp_event_table_category);
                     }
                     catch (Exception)
                     {

@@ -1592,7 +1592,7 @@ namespace karenda
                     string[] vals = pictstr.Split(',');
                     string[] vals2 = inxstr.Split(',');
                     int yy = short.Parse(vals[0]);
-                    int mm = short.Parse(vals[1]);
+                    int cat = short.Parse(vals[1]);
 
                     PdfParam._event_day_set_day_txt = vals[2];
                     PdfParam._event_day_set_week_txt = vals[3];
@@ -1604,7 +1604,7 @@ namespace karenda
 
                     try
                     {
-                        EventProc.EventSchSet(yy, mm);
+                        EventProc.EventSchSet(yy, cat);
                     }
                     catch (Exception) { }
 
