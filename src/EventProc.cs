@@ -123,7 +123,7 @@ namespace karenda
                     string txt = sr.ReadToEnd();
                     sr.Close();
 
-                    string[] len = new string[] { };
+                    string[] kyureki_days = new string[] { };
                     string[] ary = txt.Split(' ');
                     foreach (string str in ary)
                     {
@@ -137,8 +137,8 @@ namespace karenda
                             short n03 = short.Parse(item2[1]);
                             for (int i = n02; i <= n03; i++)
                             {
-                                Array.Resize(ref len, len.Length + 1);
-                                len[len.Length - 1] = n01 + "." + i;
+                                Array.Resize(ref kyureki_days, kyureki_days.Length + 1);
+                                kyureki_days[kyureki_days.Length - 1] = n01 + "." + i;
                             }
                         }
                     }
@@ -149,11 +149,11 @@ namespace karenda
                         int days = DateTime.DaysInMonth(year, m);
                         for (int d = 1; d <= days; d++)
                         {
-                            if (k < len.Length)
+                            if (k < kyureki_days.Length)
                             {
                                 cm.CommandText = "UPDATE m_" + m + " SET _kyureki = @kyureki WHERE _day = " + d;
                                 cm.Parameters.Clear();
-                                cm.Parameters.AddWithValue("@kyureki", len[k]);
+                                cm.Parameters.AddWithValue("@kyureki", kyureki_days[k]);
                                 cm.ExecuteNonQuery();
                                 k++;
                             }

@@ -7,9 +7,9 @@ namespace karenda
         public static string Import(string arg)
         {
             string[] ArgSplits = arg.Split('&');
-            string     var_sheet = ArgSplits[0];
+            string     arg_mode = ArgSplits[0];
             string     file_name = ArgSplits[1];
-            int mode = (short)Int16.Parse(var_sheet.Split('=')[1]);
+            int mode = (short)Int16.Parse(arg_mode.Split('=')[1]);
             string impfile = System.Net.WebUtility.UrlDecode((file_name.Split('='))[1]);
             impfile = impfile.Replace("___", ".");
             string impfile_full_path = PdfParam._import_export_folder + impfile;

@@ -471,10 +471,10 @@ namespace karenda
                 m_color = StrToColor(Schl_PdfParam._each_page_month_suji_color_ary[ary_inx], Schl_PdfParam._month_char_alpha);
             }
 
-            double mouth_x = cal_x + size_x * 3.5;
-            double mouth_y = cal_y - 3;
+            double month_x = cal_x + size_x * 3.5;
+            double month_y = cal_y - 3;
 
-            xGraphics.DrawString(month_str, month_font, new XSolidBrush(m_color), mouth_x, mouth_y);
+            xGraphics.DrawString(month_str, month_font, new XSolidBrush(m_color), month_x, month_y);
         }
 
         //-----------------

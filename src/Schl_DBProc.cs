@@ -316,7 +316,7 @@ namespace karenda {
             }
 
             long[] idAryTmp = new long[] { };
-            int uppper = -1;
+            int select_pos = -1;
 
             SQLiteConnectionStringBuilder connStr = new SQLiteConnectionStringBuilder();
             connStr.DataSource = f_path;
@@ -332,7 +332,7 @@ namespace karenda {
                                 idAryTmp[idAryTmp.Length - 1] = long.Parse(reader["_set_id"].ToString());
 
                                 if (idAryTmp[idAryTmp.Length - 1] == _set_id) {
-                                    uppper = (idAryTmp.Length - 1);
+                                    select_pos = (idAryTmp.Length - 1);
                                 }
                             }
                             catch (Exception) {
@@ -344,9 +344,9 @@ namespace karenda {
                         // idAryでいうところの既存のorder順における最初の設定は押下できない
 
                         // 2個目以降の設定だった場合は処理を行う
-                        if (uppper > 0) {
+                        if (select_pos > 0) {
                             // 該当の設定より前のIDを前にずらす
-                            for (int i = 0; i < uppper - 1; i++) {
+                            for (int i = 0; i < select_pos - 1; i++) {
                                 long idTmp = idAryTmp[i];
                                 long idTmp2 = idAryTmp[i] - 1; // 最初の設定にたどり着くまでは1を減らしていく
                                 command.CommandText = string.Format("UPDATE schl_config SET _set_id = {0} WHERE _set_id = {1}", idTmp2, idTmp);
@@ -354,7 +354,7 @@ namespace karenda {
                             }
 
                             // 該当の設定を前にずらす
-                            long idTmp3 = idAryTmp[uppper - 1] - 1;
+                            long idTmp3 = idAryTmp[select_pos - 1] - 1;
                             command.CommandText = string.Format("UPDATE schl_config SET _set_id = {0} WHERE _set_id = {1}", idTmp3, _set_id);
                             result = command.ExecuteNonQuery();
 
@@ -365,9 +365,9 @@ namespace karenda {
                     }
                     else if (up_dwn == "dwn") {
                         // 最後の設定ではない場合は処理を行う
-                        if (uppper < (idAryTmp.Length - 1)) {
+                        if (select_pos < (idAryTmp.Length - 1)) {
                             // 最後の設定から、該当の設定の次の設定の手前まで
-                            for (int i = idAryTmp.Length - 1; i > uppper + 1; i--) {
+                            for (int i = idAryTmp.Length - 1; i > select_pos + 1; i--) {
                                 long idTmp = idAryTmp[i];
                                 long idTmp2 = idAryTmp[i] + 1;
                                 command.CommandText = string.Format("UPDATE schl_config SET _set_id = {0} WHERE _set_id = {1}", idTmp2, idTmp);
@@ -375,7 +375,7 @@ namespace karenda {
                             }
 
                             // 該当の設定を後にずらす
-                            long idTmp3 = idAryTmp[uppper + 1] + 1;
+                            long idTmp3 = idAryTmp[select_pos + 1] + 1;
                             command.CommandText = string.Format("UPDATE schl_config SET _set_id = {0} WHERE _set_id = {1}", idTmp3, _set_id);
                             result = command.ExecuteNonQuery();
 
