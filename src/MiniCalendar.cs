@@ -277,9 +277,9 @@ namespace karenda
 
                                             string title_fixed = ev[1];    // タイトル（行事名）
                                             string day_col = ev[2];    // caltype=3の時の日にち文字色
-                                            int day_col_flag = (int)Int16.Parse(ev[3]); // 日にち文字色のＯＮｏｒＯＦＦ
+                                            int day_col_flag = Int16.Parse(ev[3]); // 日にち文字色のＯＮｏｒＯＦＦ
                                             string day_bcol = ev[4];    // caltype=3の時の日にち背景色
-                                            int day_bcol_Flag = (int)Int16.Parse(ev[5]); // 日にち背景色のＯＮｏｒＯＦＦ
+                                            int day_bcol_Flag = Int16.Parse(ev[5]); // 日にち背景色のＯＮｏｒＯＦＦ
 
                                             if (day_col_flag == 1 && title_fixed != "") { w_color = StrToColor(day_col, PdfParam._day_char_alpha); if (schl_flag) { w_color = StrToColor(day_col, Schl_PdfParam._day_char_alpha); } }
                                             if (day_bcol_Flag == 1 && title_fixed != "") { myDayColor = StrToColor(day_bcol, PdfParam._day_back_alpha); if (schl_flag) { myDayColor = StrToColor(day_bcol, Schl_PdfParam._day_back_alpha); } }
@@ -315,12 +315,12 @@ namespace karenda
 
                                             string title_fixed = ev[1];    // タイトル（行事名）
                                             string time_fixed = ev[2];    //時間
-                                            int time_flag = (int)Int16.Parse(ev[3]); //⇒予備
+                                            int time_flag = Int16.Parse(ev[3]); //⇒予備
                                             string text_fixed = ev[4];    // テキスト⇒予備として使う
-                                            int text_flag = (int)Int16.Parse(ev[5]); // ⇒予備として使う
-                                            int mark_sel = (int)Int16.Parse(ev[6]); // マーク区別
+                                            int text_flag = Int16.Parse(ev[5]); // ⇒予備として使う
+                                            int mark_sel = Int16.Parse(ev[6]); // マーク区別
                                             string draw_color = ev[7];    // mark_selの時の色指定 
-                                            int draw_alpha = (int)Int16.Parse(ev[8]); // mark_selの時の透明度
+                                            int draw_alpha = Int16.Parse(ev[8]); // mark_selの時の透明度
 
                                             XColor mycolor = StrToColor(draw_color, draw_alpha);
 
@@ -394,9 +394,9 @@ namespace karenda
 
                                                         System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(fname);
 
-                                                        double res_ratio = (double)(font_size / 72.0 * 200.0);
+                                                        double res_ratio = font_size / 72.0 * 200.0;
                                                         System.Drawing.Bitmap res_bmp = new System.Drawing.Bitmap(
-                                                            bmp, new System.Drawing.Size((int)(res_ratio * 1), (int)(res_ratio * 1)));
+                                                            bmp, new System.Drawing.Size((int)res_ratio, (int)res_ratio));
                                                         bmp.Dispose();
 
                                                         for (int h = 0; h < res_bmp.Width; h++) {
