@@ -43,12 +43,10 @@ namespace karenda
                             index += length;
                             count -= length;
                         }
-                        fp.Close();
                     }
                 }
                 catch( Exception )
                 {
-                    sz = 0;
                     state.sndBuff = new byte[0];
                     return ("HTTP/1.1 500 Internal Server Error\r\n" +
                             "Content-Length: 0\r\n" +
@@ -185,7 +183,7 @@ namespace karenda
 
         public static string Import_fsearch(string arg)
         {
-            int mode = (int)Int16.Parse(arg.Split('=')[1]);
+            int mode = Int16.Parse(arg.Split('=')[1]);
             string opt = "";
             String[] files = System.IO.Directory.GetFiles(PdfParam._import_export_folder);
 
