@@ -11,7 +11,7 @@ namespace karenda
     class EventProc
     {
         // DBバージョン------------------------------
-        private const string DB_VER = "_V40";
+        internal const string DB_VER = "_V40";
 
         // DB作成------------------------------
         public static void Create(int year, int month, int category)

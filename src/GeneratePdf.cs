@@ -688,7 +688,7 @@ namespace karenda
             try
             {
                 // イベントの入力で1か月だけのテーブルができていることがあるので、12か月のテーブルを年に一度そろえる
-                string db_path = Path.GetFullPath("./db/Evt" + year + "_C1_V40.db");
+                string db_path = Path.GetFullPath("./db/Evt" + year + "_C1" + EventProc.DB_VER + ".db");
                 if (Array.IndexOf(rokuyo_db_list, db_path) < 0)
                 {
                     for (int m = 1; m <= 12; m++)
