@@ -1,7 +1,6 @@
 /*
  * Declares a class whose only member is a parameterless constructor with an empty body.
  */
-using System.Data.SQLite;
 
 
 namespace karenda {
