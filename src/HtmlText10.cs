@@ -1,6 +1,6 @@
 /*
  * Produces a JavaScript fragment that opens, closes and fills the panel for the two note lines.
- * The C# side writes the normal values from PdfParam and the school values from Schl_PdfParam into
+ * The C# side writes the normal values from PdfParam and the schedule-book values from Schl_PdfParam into
  * the script as globals. note_config_btn_clk writes the panel markup into common_config_div and
  * only then calls common_note_set, because that function looks up the controls the markup has just
  * created and fills them from the set that _mode selects. Every generated line ends in CRLF and

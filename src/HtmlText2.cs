@@ -2,7 +2,7 @@
  * Builds, as one C# string, the JavaScript for the year-settings part of the settings page. The
  * page needs this script to edit year and era text and to redraw the preview. The string declares
  * one JS global per saved value, copied from PdfParam for the standard mode and from Schl_PdfParam
- * (the `_schl_` names) for the school mode. It then defines the handlers that build the panel,
+ * (the `_schl_` names) for the schedule-book mode. It then defines the handlers that build the panel,
  * fill it, and write edits back. The path is year_config_btn_clk, then common_year_set, then
  * sel_txt_chg or x_y_btn_clk, each ending in a gen_cal call. The page must supply `_mode`,
  * `common_config_div` and gen_cal.
@@ -27,7 +27,7 @@ namespace karenda {
       // The order inside the script matters. year_config_btn_clk must set innerHTML before
       // common_year_set runs, because that function looks every control up by id. Opening the
       // panel also resets the other six panel buttons to open.png, so only one panel shows at a
-      // time. common_year_set reads the `_mode` 0 or school set and swaps the first "-" in a font
+      // time. common_year_set reads the `_mode` 0 or schedule-book set and swaps the first "-" in a font
       // name for "___" so it matches the option values. Year "年" controls stay disabled whenever
       // year_char is 0. In sel_txt_chg, sizes clamp to 1..100 and alpha to 0..100, so typing 150
       // stores 100. In x_y_btn_clk_sub1, a step is 0.2 or 5, and Ctrl, Shift or Alt raises it to

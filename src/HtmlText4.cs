@@ -1,9 +1,9 @@
 /*
  * Produces a block of browser JavaScript that is spliced into a calendar-design page to drive its
  * weekday-label settings panel. The script first declares global variables holding the current
- * standard and school weekday settings, copied in from PdfParam and Schl_PdfParam at the moment
+ * standard and schedule-book weekday settings, copied in from PdfParam and Schl_PdfParam at the moment
  * the string is built. Opening the panel writes a form into common_config_div and then fills its
- * controls from those globals, choosing the standard or school set by _mode. The rotate buttons
+ * controls from those globals, choosing the standard or schedule-book set by _mode. The rotate buttons
  * change the chosen global in 5-degree steps and pass the new value to gen_cal, which the
  * surrounding page script has to define together with _mode, common_config_div, sel_txt_chg and
  * x_y_btn_clk.

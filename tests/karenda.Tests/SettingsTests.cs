@@ -27,7 +27,7 @@ namespace karenda.Tests
             return Send(page, id + "=" + WebUtility.UrlEncode(value) + (inx == 0 ? "" : "&inx=" + inx));
         }
 
-        // ids in the option list, in its order, by name
+        // names in the option list, in its order
         static string[] Names(string options)
         {
             return Regex.Matches(options, "<option value=\"\\d+\">([^<]*)</option>").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();

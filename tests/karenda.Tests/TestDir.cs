@@ -7,7 +7,7 @@ using Xunit;
 namespace karenda.Tests
 {
     // The program works in its current directory: each test class gets a fresh one
-    // holding what the build puts beside karenda.exe (img/, db/) and a font in fonts/ipa/.
+    // holding what the build puts beside karenda.exe (img/, db/) and an empty fonts/ipa/; the font is the system IPA Gothic.
     public class TestDir : IDisposable
     {
         public readonly string Path;
