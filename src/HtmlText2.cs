@@ -18,7 +18,7 @@ namespace karenda {
     /// Returns the script text by concatenating C# values straight into JS source. Numbers are
     /// written bare and font names inside single quotes, so every emitted value must already read
     /// as a valid JS literal. Program.FONT_LIST_OPTION_STR is pasted, unchanged, into a
-    /// single-quoted JS string four times, once for each font select. Each emitted line ends in
+    /// single-quoted JS string five times, once for each font select. Each emitted line ends in
     /// CRLF so the block keeps its line structure inside the page. The script mixes in handlers for
     /// month, week, day, line, note, event and rokuyo ids, so those parts of the page share the
     /// same sel_txt_chg and x_y_btn_clk entry points.
