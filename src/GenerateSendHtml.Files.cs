@@ -26,7 +26,10 @@ namespace karenda
                 // 設定から戻した絶対パス（/…）の画像は、./ にないときルートから探す
                 pathFn = (!File.Exists("./" + pathFn + "." + ext) && File.Exists("/" + pathFn + "." + ext) ? "/" : "./") + pathFn;
 
-            if(File.Exists(pathFn + "." + ext))
+            // プログラムのフォルダの外（ドライブ指定・/…・..）は、GetFileList が一覧に出す画像だけを返す
+            String lext = ext.ToLower();
+            bool pict = (lext == "png" || lext == "jpg" || lext == "jpeg" || lext == "gif" || lext == "bmp");
+            if(File.Exists(pathFn + "." + ext) && (pict || IsInsideFolder(".", pathFn + "." + ext)))
             { 
                 try
                 { 

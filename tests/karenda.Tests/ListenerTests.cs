@@ -105,6 +105,11 @@ namespace karenda.Tests
             Assert.Equal(png, Get("/" + pics + "/p.png").Item2);
             // after a reload the page shows the path KarendaGen kept: '/tmp/…/p.png'
             Assert.Equal(png, Get(pics + "/p.png").Item2);
+            // outside the program's folder only the pictures that the list offers are served
+            string bin = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/');
+            Assert.Equal(png, Get("/" + bin + "/img/arrow_d.png").Item2);
+            Assert.StartsWith("HTTP/1.1 404 Not Found", Get("/" + bin + "/page-check.js").Item1);
+            Assert.StartsWith("HTTP/1.1 404 Not Found", Get("/" + string.Concat(dir.Split('/').Skip(1).Select(d => "../")) + bin.Substring(1) + "/page-check.js").Item1);
         }
 
         [Fact]
